@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization.Json;
+
+namespace _20RL5_SettingTool
+{
+    interface IDeviceSearch
+    {
+        List<Device> Search();
+    }
+}

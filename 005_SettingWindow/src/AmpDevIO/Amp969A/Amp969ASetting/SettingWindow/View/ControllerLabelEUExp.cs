@@ -1,0 +1,27 @@
+using Component;
+using System.Windows.Forms;
+
+namespace SettingWindow
+{
+	internal class ControllerLabelEUExp : ControllerLabel
+    {
+        public ControllerLabelEUExp(Control control, Channel ch = null) : base(control, ch)
+        {
+            Param = new ParamLabel(null);
+        }
+
+        public override void Disable(string requester)
+        {
+			var inputPar = ControllerManager.GetControllerManager("AMP")
+					?.GetController("INPUT", Channel) as ControllerConcrete;
+			if (inputPar?.Param._Param == "TEMP")
+			{
+				Control.Visible = false;
+			}
+			else
+			{
+				Control.Visible = true;
+			}
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using Component;
+using System.Windows.Forms;
+
+namespace SettingWindow
+{
+	internal class ControllerTextBoxPulseEUInputLower : ControllerTextBoxEUInputLower
+	{
+		public ControllerTextBoxPulseEUInputLower(Control control, Channel ch = null) : base(control, ch)
+		{
+			Param = new ParamText(Channel);
+			Limit = new LimitEUPulse();
+		}
+
+		public override void Disable(string requester)
+		{
+			Control.Visible = false;
+		}
+
+		public override bool EventChange(string code, Channel ch = null, string str = "")
+		{
+			if (SkipEvent) return true;
+			if (!CompareLimit(ControllerConcrete.ReplaceCommaToPeriod(Control.Text))) return false;
+
+			UpdateParam();
+			return true;
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using Component;
+
+namespace SettingWindow
+{
+    /// <summary>
+    /// スケーリング機能状態取得クエリー
+    /// </summary>
+    class ParamEUFunc : ParamConcreteChannel
+    {
+        /// <summary>
+        /// パラメータ辞書
+        /// </summary>
+        public override Dictionary<string, string> ParamDictionary { get; set; } = new Dictionary<string, string>()
+        {
+            {"OFF", "Off"},
+            {"ON", "On" }
+        };
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="ch">対象チャンネル</param>
+        public ParamEUFunc(Channel ch = null) : base(ch) { }
+    }
+}

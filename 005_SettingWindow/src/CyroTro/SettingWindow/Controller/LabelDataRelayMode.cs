@@ -1,0 +1,23 @@
+using Component;
+using System.Windows.Forms;
+
+namespace SettingWindow
+{
+    class ControllerLabelDataRelayMode : ControllerLabel
+    {
+        public ControllerLabelDataRelayMode(Control control, Channel ch = null) : base(control, ch)
+        {
+            Param = new ParamLabel(Channel);
+        }
+        public override void Disable(string str)
+        {
+            var ringRelay = GetController("RINGRELAY")?.Param._Param;
+            if (ringRelay == "RELAY")
+            {
+                this.Control.Enabled = true;
+                return;
+            }
+            this.Control.Enabled = false;
+        }
+    }
+}

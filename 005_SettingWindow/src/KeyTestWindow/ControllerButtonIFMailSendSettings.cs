@@ -1,0 +1,48 @@
+using Component;
+using System.Windows.Forms;
+
+namespace SettingWindow
+{
+    class ControllerButtonIFMailSendSettings : ControllerButton
+    {
+        public ControllerButtonIFMailSendSettings(Control control, Channel ch = null) : base(control, ch)
+        {
+            this.Control = (Button)control;
+        }
+
+        public override bool EventChange(string code, Channel ch = null, string str = "")
+        {
+            //Form
+            MailSendSettingForm isf = new MailSendSettingForm();
+            isf.ManagerMain = this.Manager;
+            isf.Channel = this.Channel;
+            isf.ShowDialog();
+            return true;
+        }
+
+        public override void Disable(string str)
+        {
+            string mode = Manager?.Mode;
+
+            if (mode == "REMOTE")
+            {
+                this.Control.Enabled = false;
+                return;
+            }
+
+            if (!GetController("INFO_OPT").Param._Param.Contains("WLAN"))
+            {
+                this.Control.Enabled = true;
+                return;
+            }
+
+            if (GetController("WLAN").Param._Param != "AP")
+            {
+                this.Control.Enabled = true;
+                return;
+            }
+
+            this.Control.Enabled = false;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SettingWindow
+{
+	public class LimitEUUnit : Component.Limit
+	{
+		public LimitEUUnit()
+		{
+			upper = 8;
+			lower = 0;
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace SettingWindow
+{
+	public class LimitFTPServer : Component.Limit
+	{
+		public LimitFTPServer()
+		{
+			upper = 127;
+			lower = 0;
+		}
+	}
+}

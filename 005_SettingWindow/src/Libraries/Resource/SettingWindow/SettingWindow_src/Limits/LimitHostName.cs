@@ -1,0 +1,11 @@
+namespace SettingWindow
+{
+	class LimitHostName : Component.Limit
+	{
+		public LimitHostName()
+		{
+			upper = 15;
+			lower = 0;
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace SettingWindow
+{
+	public class LimitIFAddress : Component.Limit
+	{
+		public LimitIFAddress()
+		{
+			upper = 255;
+			lower = 0;
+		}
+	}
+}

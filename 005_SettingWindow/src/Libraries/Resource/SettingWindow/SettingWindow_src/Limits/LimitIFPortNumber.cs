@@ -1,0 +1,11 @@
+namespace SettingWindow
+{
+	public class LimitIFPortNumber : Component.Limit
+	{
+		public LimitIFPortNumber()
+		{
+			upper = 65535;
+			lower = 1024;
+		}
+	}
+}

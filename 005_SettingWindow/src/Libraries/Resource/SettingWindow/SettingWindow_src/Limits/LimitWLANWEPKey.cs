@@ -1,0 +1,11 @@
+namespace SettingWindow
+{
+	class LimitWLANWEPKey : Component.Limit
+	{
+		public LimitWLANWEPKey()
+		{
+			upper = 13;
+			lower = 5;
+		}
+	}
+}

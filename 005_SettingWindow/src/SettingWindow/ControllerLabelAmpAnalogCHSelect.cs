@@ -1,0 +1,26 @@
+using Component;
+using System.Windows.Forms;
+
+namespace SettingWindow
+{
+    class ControllerLabelAmpAnalogCHSelect : ControllerLabel
+    {
+        public ControllerLabelAmpAnalogCHSelect(Control control, Channel ch = null) : base(control, ch)
+        {
+            Param = new ParamLabel();
+        }
+
+        public override void Disable(string requester)
+        {
+            var controller = GetController<string>("CHANGE_ALP");
+            var param = controller?.Param._Param;
+
+            if (param == "LP")
+            {
+                Control.Visible = false;
+                return;
+            }
+            Control.Visible = true;
+        }
+    }
+}

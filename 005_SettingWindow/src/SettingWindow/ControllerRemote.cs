@@ -1,0 +1,13 @@
+using Component;
+using System.Windows.Forms;
+
+namespace SettingWindow
+{
+    class ControllerRemote : ControllerConcrete
+    {
+        public ControllerRemote(Control control, Channel ch = null) : base(control, ch)
+        {
+            Param = new ParamRemote(null);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace SettingWindow
+{
+    class LimitMailSendTo : Component.Limit
+    {
+        public LimitMailSendTo()
+            : base()
+        {
+            upper = 63;
+            lower = 0;
+        }
+    }
+}
