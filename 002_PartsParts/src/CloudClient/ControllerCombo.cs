@@ -48,7 +48,7 @@ namespace Component
 
         public override void DisableRecord()
         {
-            if (Manager.Stat == DevIoManager.Status.Record)
+            if (Manager.Stat == Stat.Stat_Freerun)
                 return;
 
             if (Control == null)

@@ -1,6 +1,13 @@
 namespace Component
 {
 	/// <summary>
+	/// 物理値を取り扱うクラスの共通インターフェース
+	/// </summary>
+	interface IParam
+	{
+	}
+
+	/// <summary>
 	/// 物理値を取り扱うクラスへ提供するインターフェース
 	/// </summary>
 	/// <typeparam name="Type"></typeparam>

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using SellaNor;
 using _DevIoManager;
+using ProcessingWindow;
 
 namespace _20RL5_SettingTool
 {

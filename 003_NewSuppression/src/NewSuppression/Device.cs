@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace _20RL5_SettingTool
 {
-    using static DevIo;
+    using DevIo;
 
     /// <summary>
     /// 使用条件に沿った使用できる機器を定義

@@ -11,6 +11,11 @@ namespace SellaNor
         }
     }
 
+    public class TrigCommand : CommonCommand
+    {
+
+    }
+
     public class TrigCommandCondSour : TrigCommand
     {
         public override string CommandSend { get; set; } = ":TRIG:COND{0}:SOUR {1}";

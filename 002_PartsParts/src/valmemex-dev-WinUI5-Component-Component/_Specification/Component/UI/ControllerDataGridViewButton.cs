@@ -1,4 +1,3 @@
-using _DevIoManager;
 
 using System.Windows.Forms;
 

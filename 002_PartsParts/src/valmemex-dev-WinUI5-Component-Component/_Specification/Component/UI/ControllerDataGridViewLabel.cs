@@ -1,4 +1,3 @@
-using _DevIoManager;
 using System;
 using System.Windows.Forms;
 
@@ -49,7 +48,7 @@ namespace Component
 
         public override void DisableRecord()
         {
-            if (Manager.Stat == MODE.NON)
+            if (Manager.Stat == Stat.Stat_Freerun)
             {
                 return;
             }

@@ -77,7 +77,7 @@ namespace Component
 
         public override void DisableRecord()
         {
-            if (Manager.Stat == MODE.NON)
+            if (Manager.Stat == Stat.Stat_Freerun)
             {
                 return;
             }
