@@ -428,7 +428,7 @@ namespace _20RL5_SettingTool
 				// バージョン
 				if (!devIo.SendRead(":INFO:VER:MAIN?", out ret, timeout, timeout))
 					return false;
-				Action?.Invoke(_20RL5_SettingTool.Properties.Resources.Firmware, ReplacePeriodToCommaByDecimalSetting("Ver." + ret.Split(' ')[1]));
+				Action?.Invoke(_20RL5_SettingTool.Properties.Resources.Firmware, "Ver." + ReplacePeriodToCommaByDecimalSetting(ret.Split(' ')[1]));
 
 				// リビジョン
 				if (!devIo.SendRead(":INFO:VER:REVISION?", out ret, timeout, timeout))

@@ -6,9 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ProcessingWindow;
 using Component;
-using KeyTestWindow.Controller;
 using ErrorLogWindow;
-using static ErrorLogTextForm.ErrorLog;
 using SettingWindow.Properties;
 
 namespace SettingWindow

@@ -3,9 +3,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ProcessingWindow;
 using Component;
-using KeyTestWindow.Controller;
 using ErrorLogWindow;
-using static ErrorLogTextForm.ErrorLog;
 using SettingWindow.Properties;
 
 namespace SettingWindow
@@ -31,7 +29,7 @@ namespace SettingWindow
         {
             ManagerOtherInfo = ControllerManager.Builder.Instance
                 .SetView(this)
-                .SetDecimalPoint(Settings.Default.DecimalPoint)
+                .SetDecimalPoint(Properties.Settings.Default.DecimalPoint)
                 .Build(Key);
 
             //初期設定

@@ -170,6 +170,29 @@ namespace MonitorWindow
             return (null);
         }
 
+        /// <summary>
+        /// モニタの応答（JSON）の datas を順に DataParam にする。読めない時は空のリスト
+        /// </summary>
+        public List<DataParam> BuildParam(string jsondata)
+        {
+            List<DataParam> dataparamlist = new List<DataParam>();
+            JObject json = GetDeserializeJsonData(jsondata);
+            if (json?["datas"] == null)
+            {
+                return (dataparamlist);
+            }
+            int index = 0;
+            foreach (JToken data in json["datas"])
+            {
+                try
+                {
+                    dataparamlist = BuildParamBranch(dataparamlist, index++, data);
+                }
+                catch { };
+            }
+            return (dataparamlist);
+        }
+
         private List<DataParam> BuildParamBranch(List<DataParam> dataparamlist, int index, JToken jsondata)
         {
             // この段階では名前しかない

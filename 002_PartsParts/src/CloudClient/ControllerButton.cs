@@ -38,12 +38,12 @@ namespace Component
 
         public override bool SendCommand(Action<string, Result> func = null)
         {
-            return true;
+            return base.SendCommand(func);
         }
 
         public override bool ReadCommand(Action<string, Result> func = null)
         {
-            return true;
+            return base.ReadCommand(func);
         }
 
         public override bool EventChange(string code, Channel ch = null, string str = "")

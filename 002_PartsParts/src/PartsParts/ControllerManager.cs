@@ -101,25 +101,20 @@ namespace Component
         }
 
         /// <summary>コントローラを取得する</summary>
-        public object GetController(string code, Channel ch = null)
+        public ControllerConcrete GetController(string code, Channel ch = null)
         {
             var codecol = ControllerList.Where(x => x.key == code);
             if (ch == null)
             {
                 if (!codecol.Any()) return null;
-                return codecol.First().controller;
+                return (ControllerConcrete)codecol.First().controller;
             }
             else
             {
                 var codechcol = codecol.Where(x => x.ch.Name == ch.Name);
                 if (!codechcol.Any()) return null;
-                return codechcol.First().controller;
+                return (ControllerConcrete)codechcol.First().controller;
             }
-        }
-        /// <summary>コントローラを取得する</summary>
-        public object GetController(string code, string ch)
-        {
-            return GetController(code, new Channel() { Name = ch });
         }
         /// <summary>コントローラのイベント検査</summary>
         public bool? EventChange(string code, Channel ch = null, string str = "")

@@ -20,6 +20,8 @@ namespace ProcessingWindow
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(320, 80);
             Controls.Add(Label_Msg);
+            // 呼び出したスレッドでハンドルを作っておく（処理側は IsHandleCreated を待ってから Invoke する）
+            CreateHandle();
         }
     }
 }

@@ -7,7 +7,7 @@ namespace SettingWindow {
 			var _CREATORS = new System.Collections.Generic.Dictionary<string, ControlTab>
 			{
 				{"GLT400", new ControlTabGLT400()},//GLT400
-                {"GL8400", new ControlTablGL840()},//GL840*
+                {"GL840", new ControlTablGL840()},//GL840*
 		    };
 			if (!_CREATORS.ContainsKey(logger)) { return null; }
 			return _CREATORS[logger];

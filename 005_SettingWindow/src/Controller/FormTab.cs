@@ -1,6 +1,5 @@
 using Component;
 using ErrorLogWindow;
-using AldenorDevIo;
 using ProcessingWindow;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Component;
-using AldenorDevIo;
 using ProcessingWindow;
 using System;
 using System.Threading.Tasks;

@@ -40,6 +40,7 @@ namespace SettingWindow
                     .SetHeaderText(SettingWindow.Properties.Resources.SSID_List)
                     .SetName("NAME")
                     .SetReadOnly(true)
+                    .SetWidth(100)
                     .SetVisible(true)
                     .SetMagnification(this.Magnification)
                     .Build(new System.Windows.Forms.DataGridViewTextBoxColumn()));
@@ -51,6 +52,7 @@ namespace SettingWindow
                     .SetHeaderText("Encrypt")
                     .SetName("ENCRYPT")
                     .SetReadOnly(true)
+                    .SetWidth(100)
                     .SetVisible(false)
                     .SetMagnification(this.Magnification)
                     .Build(new System.Windows.Forms.DataGridViewTextBoxColumn()));

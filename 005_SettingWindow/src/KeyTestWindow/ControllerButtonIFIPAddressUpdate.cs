@@ -49,7 +49,7 @@ namespace SettingWindow
                 //Send
                 if (ret)
                 {
-                    ret = Manager.funcConnectWindow?.Invoke() ?? true;
+                    ret = (bool?)Manager.funcConnectWindow?.Invoke() ?? true;
                 }
 
                 //Update parameter

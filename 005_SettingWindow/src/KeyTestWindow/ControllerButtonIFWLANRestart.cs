@@ -109,7 +109,7 @@ namespace SettingWindow
                 //Send
                 if (ret)
                 {
-                    ret = Manager.funcConnectWindow?.Invoke() ?? true;
+                    ret = (bool?)Manager.funcConnectWindow?.Invoke() ?? true;
                 }
 
                 //Update parameter
@@ -158,12 +158,12 @@ namespace SettingWindow
                 {
                     return ret;
                 }
-            } while (Param._Param != "EXEC");
+            } while (Param._Param == "EXEC");
 
             //Send
             if (ret)
             {
-                ret = Manager.funcConnectWindow?.Invoke() ?? true;
+                ret = (bool?)Manager.funcConnectWindow?.Invoke() ?? true;
             }
 
             
@@ -180,7 +180,7 @@ namespace SettingWindow
                 {
                     return ret;
                 }
-            } while(Param._Param != "EXEC");
+            } while(Param._Param == "EXEC");
 
             RequestRead(code);
 
@@ -200,7 +200,7 @@ namespace SettingWindow
         {
             string command = Param.GetSendCommand();
             string query = Param.GetQueryCommand();
-            DevIoManager?.EnQueue(CreateCommandComponent(command, query), -1, -1);
+            DevIoManager?.EnQueue(CreateCommandComponent(command, query, false), -1, -1);
             return this.DevIoManager.result.result;
         }
 
@@ -225,7 +225,7 @@ namespace SettingWindow
             string command = Param.GetSendCommand().Replace("?", "");
             string query = "";
 
-            DevIoManager?.EnQueue(CreateCommandComponent(command, query), 100000, 100000);
+            DevIoManager?.EnQueue(CreateCommandComponent(command, query, false), 100000, 100000);
             return this.DevIoManager.result.result;
         }
     }

@@ -18,10 +18,10 @@ namespace SettingWindow
         {
             for (int count = 0; count < this.Manager.Ch; count++)
             {
-                Subscribe(GetController<string>("SENSOR", new Channel(string.Format("CH{0}", count + 1))));
+                Subscribe(GetController("SENSOR", new Channel(string.Format("CH{0}", count + 1))));
             }
 
-            Subscribe(GetController<string>("FILTER_SENSOR", null));
+            Subscribe(GetController("FILTER_SENSOR", null));
         }
 
         public override bool SetAllRows(Action<int> func = null)

@@ -22,7 +22,7 @@ namespace SettingWindow
 
         public override bool Init()
         {
-            Disable();
+            Disable("");
             Control.Items.Clear();
             var ary = GetParamRangeSelected();
             Control.Items.AddRange(ary);
@@ -57,7 +57,7 @@ namespace SettingWindow
                 UpdateParam();
             }
 
-            GetController<string>("ALLFILTER").EventChange("ALLFILTER");
+            GetController("ALLFILTER").EventChange("ALLFILTER");
             RequestReload("");
             var form = (ControlAmp)this.Manager.View;
             form.DataGridView_CHList.ScrollBars = ScrollBars.None;
@@ -183,7 +183,7 @@ namespace SettingWindow
                 {
                     if (str == this.Param.GetParamValue("RESET")) return;
 
-                    var param = GetController<string>(name, new Channel(string.Format("CH{0}", count + 1)))?.Param?.GetParamValue();
+                    var param = GetController(name, new Channel(string.Format("CH{0}", count + 1)))?.Param?.GetParamValue();
                     if (param == str)
                     {
                         ary.Add(str);
@@ -218,7 +218,7 @@ namespace SettingWindow
 
                     if (analogCHSelect.IsRange(count + 1, startCh, endCh))
                     {
-                        var param = GetController<string>(name, new Channel(string.Format("CH{0}", count + 1)))?.Param?.GetParamValue();
+                        var param = GetController(name, new Channel(string.Format("CH{0}", count + 1)))?.Param?.GetParamValue();
                         if (param == str)
                         {
                             ary.Add(str);

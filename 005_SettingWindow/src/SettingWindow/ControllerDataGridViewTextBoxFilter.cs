@@ -24,7 +24,7 @@ namespace SettingWindow
         public override void Disable(string str) { }
         public override bool Init()
         {
-            Disable();
+            Disable("");
             return true;
         }
         public virtual void FilterAnnot(string name)

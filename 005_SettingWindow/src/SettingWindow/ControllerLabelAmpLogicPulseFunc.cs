@@ -11,7 +11,7 @@ namespace SettingWindow
         }
         public override void Disable(string requester)
         {
-            var controller = GetController<string>("CHANGE_ALP");
+            var controller = GetController("CHANGE_ALP");
             var param = controller?.Param._Param;
 
             if (param == "LP")

@@ -5,7 +5,7 @@ namespace SettingWindow
 {
     class ControllerRemote : ControllerConcrete
     {
-        public ControllerRemote(Control control, Channel ch = null) : base(control, ch)
+        public ControllerRemote(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamRemote(null);
         }

@@ -88,7 +88,7 @@ namespace SettingWindow
         }
         public override bool Init()
         {
-            Disable();
+            Disable("");
             return true;
         }
     }
@@ -102,14 +102,14 @@ namespace SettingWindow
 
         public override void Subscribes(List<ControllerElement> controlllist)
         {
-            Subscribe(GetController<string>("ALL_EU"));
+            Subscribe(GetController("ALL_EU"));
         }
         public override bool EventChange(string code, Channel ch = null, string str = "")
         {
             if (SkipEvent) return true;
             SkipEvent = true;
             Param._Param = str;
-            GetController<string>("ALLFILTER").EventChange("ALLFILTER");
+            GetController("ALLFILTER").EventChange("ALLFILTER");
             RequestReload("");
             SkipEvent = false;
             return true;

@@ -16,6 +16,7 @@ namespace SettingWindow
         {
             SkipEvent = true;
             SetEnableReadOnly(true);
+            SetParam(""); // 問い合わせのないch番号はここで入れる
             Control.Value = Param.GetParamValue();
             Control.ReadOnly = true;
             SkipEvent = false;

@@ -14,7 +14,7 @@ namespace SettingWindow
 
         public override void Subscribes(List<ControllerElement> controlllist)
         {
-            Subscribe(GetController<string>("ALL_EU"));
+            Subscribe(GetController("ALL_EU"));
         }
 
         public override void DisableRecord()

@@ -1,5 +1,4 @@
 using Component;
-using AldenorDevIo;
 using System;
 using System.Windows.Forms;
 
@@ -46,7 +45,7 @@ namespace SettingWindow
 
 		public override void Disable(string str)
 		{
-			ControllerAbstract controller = GetController("ENCRYPTION");
+			ControllerConcrete controller = GetController("ENCRYPTION");
 			string encryptionMode = controller?.Param._Param;
 			if (encryptionMode == "WEP")
 			{

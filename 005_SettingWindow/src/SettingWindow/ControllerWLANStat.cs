@@ -1,5 +1,4 @@
 using Component;
-using AldenorDevIo;
 using System;
 using System.Windows.Forms;
 
@@ -7,7 +6,7 @@ namespace SettingWindow
 {
 	class ControllerWLANStat : ControllerConcrete
 	{
-		public ControllerWLANStat(Control control, Channel ch = null) : base(control, ch)
+		public ControllerWLANStat(Control control = null, Channel ch = null) : base(control, ch)
         {
 			Param = new ParamWLANStat(Channel);
 		}

@@ -1,12 +1,11 @@
 using Component;
-using AldenorDevIo;
 using System.Windows.Forms;
 
 namespace SettingWindow
 {
 	class ControllerWLANWPSStat : ControllerConcrete
 	{
-		public ControllerWLANWPSStat(Control control, Channel ch = null) : base(control, ch)
+		public ControllerWLANWPSStat(Control control = null, Channel ch = null) : base(control, ch)
 		{
 			Param = new ParamWLANWPSStat(Channel);
 		}

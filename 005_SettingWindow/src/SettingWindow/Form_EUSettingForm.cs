@@ -26,7 +26,7 @@ namespace SettingWindow
         // ------------------イベント
         private void EUSettingForm_Load(object sender, EventArgs e)
         {
-            ManagerEu = ControllerManager.Builder.Instance.SetView(this).SetDecimalPoint(Settings.Default.DecimalPoint).Build(Key);
+            ManagerEu = ControllerManager.Builder.Instance.SetView(this).SetDecimalPoint(Properties.Settings.Default.DecimalPoint).Build(Key);
             Init();
         }
 		public void Init()
@@ -118,7 +118,7 @@ namespace SettingWindow
         // ------------------ メソッド
         private bool? EventChange(string code)
         {
-            if(input == InputSelect.PULSE)
+            if(input == InputSelect.enum_Pulse)
             {
                 code = "PULSE_" + code;
             }
@@ -127,22 +127,22 @@ namespace SettingWindow
 
         private void textBox_MeasUpper_Enter(object sender, EventArgs e)
         {
-            ManagerEu.EventChange("LIMIT", null, input == InputSelect.PULSE ? "PULSE_INPUT_UPPER" : "INPUT_UPPER" );
+            ManagerEu.EventChange("LIMIT", null, input == InputSelect.enum_Pulse ? "PULSE_INPUT_UPPER" : "INPUT_UPPER" );
         }
 
         private void textBox_MeasLower_Enter(object sender, EventArgs e)
         {
-            ManagerEu.EventChange("LIMIT", null, input == InputSelect.PULSE ? "PULSE_INPUT_LOWER" : "INPUT_LOWER");
+            ManagerEu.EventChange("LIMIT", null, input == InputSelect.enum_Pulse ? "PULSE_INPUT_LOWER" : "INPUT_LOWER");
         }
 
         private void textBox_EUUpper_Enter(object sender, EventArgs e)
         {
-            ManagerEu.EventChange("LIMIT", null, input == InputSelect.PULSE ? "PULSE_OUTPUT_UPPER" : "OUTPUT_UPPER");
+            ManagerEu.EventChange("LIMIT", null, input == InputSelect.enum_Pulse ? "PULSE_OUTPUT_UPPER" : "OUTPUT_UPPER");
         }
 
         private void textBox_EULower_Enter(object sender, EventArgs e)
         {
-            ManagerEu.EventChange("LIMIT", null, input == InputSelect.PULSE ? "PULSE_OUTPUT_LOWER" : "OUTPUT_LOWER");
+            ManagerEu.EventChange("LIMIT", null, input == InputSelect.enum_Pulse ? "PULSE_OUTPUT_LOWER" : "OUTPUT_LOWER");
         }
 
         private void button_Read_Click(object sender, EventArgs e)

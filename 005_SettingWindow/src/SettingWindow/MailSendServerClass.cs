@@ -57,6 +57,16 @@ namespace SettingWindow
             Param = new ParamMailSendServerTest(Channel);
         }
 
+        public override void SetParam(string str, IO.Result result = null)
+        {
+            if (result?.result == false)
+            {
+                ShowConnectErrorMsg();
+                return;
+            }
+            Param._Param = str;
+        }
+
         public override bool EventChange(string code, Channel ch = null, string str = "")
         {
             ProcessingFormBar form = new ProcessingFormBar(Resources.Msg_Connecting, false);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Component;
-using GtcDevIo;
 
 namespace SettingWindow
 {

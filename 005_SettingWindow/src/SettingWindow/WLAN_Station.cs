@@ -1,5 +1,4 @@
 using Calrinia_Daq;
-using Calrinia_Daq.GTC300;
 using ProcessingWindow;
 using SettingWindow.Properties;
 using System;

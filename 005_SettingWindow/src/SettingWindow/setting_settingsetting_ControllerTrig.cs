@@ -726,7 +726,7 @@ namespace SettingWindow
             str = CutStringComma(str);
             var val = CutStringSpace(Param.GetSendCommand()).Replace("/", "-");
             val = CutStringComma(val);
-            ((ControllerComboBoxTrigSource)GetController("STARTSOURCE")).SetDate(str, cond);
+            ((ControllerComboBoxTrigSource)GetController(cond + "SOURCE")).SetDate(str, cond);
             if (result?.isRead == true)
             {
                 return;
@@ -774,7 +774,7 @@ namespace SettingWindow
                     return false;
                 }
             }
-            ((ControllerComboBoxTrigSource)GetController("STARTSOURCE")).UpdateDate(cond);
+            ((ControllerComboBoxTrigSource)GetController(cond + "SOURCE")).UpdateDate(cond);
             return EventSendCommand(code);
         }
 

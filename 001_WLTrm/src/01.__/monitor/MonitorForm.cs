@@ -100,6 +100,7 @@ namespace MonitorWindow
             bool ret = true;
             Task.Run(() =>
             {
+                WaitCreateForm(ProcessingForm);
                 //モニタ表示用設定コマンド送信（現在測定のモニタのタグ設定）
                 //Paramの総数を知ることで表示領域の桁数を確定する為、ここで取得しておく
                 string measDatas = Command.Meas.Onejson.ReadCommand();
@@ -697,6 +698,7 @@ namespace MonitorWindow
         #endregion
         private void MonitorForm_Resize(object sender, EventArgs e)
         {
+            dataGridView_Monitor.Rows.Clear();
             DataGridViewExtensions.Initial(dataGridView_Monitor, MaxCh, MaxColnum);
         }
         private void button_Start_Click(object sender, EventArgs e)

@@ -723,7 +723,7 @@ namespace SettingWindow
             DataGridView dgv = (DataGridView)sender;
             int num1 = Int32.Parse(dgv["Pulse_Num", e.RowIndex1].Value?.ToString() ?? "0");
             int num2 = Int32.Parse(dgv["Pulse_Num", e.RowIndex2].Value?.ToString() ?? "0");
-            if (e.Column.Name != "Pulse_CH")
+            if (e.Column.Name != "PULSE_CH")
             {
                 return;
             }

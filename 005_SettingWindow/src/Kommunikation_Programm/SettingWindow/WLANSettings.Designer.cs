@@ -48,6 +48,8 @@ namespace SettingWindow
             this.label_Channel = new System.Windows.Forms.Label();
             this.comboBox_Stealth = new System.Windows.Forms.ComboBox();
             this.comboBox_Channel = new System.Windows.Forms.ComboBox();
+            this.label_STIP = new System.Windows.Forms.Label();
+            this.button_STIPSettings = new System.Windows.Forms.Button();
             this.flowLayoutPanel_ConnectControl.SuspendLayout();
             this.flowLayoutPanel_EnctryptionControl.SuspendLayout();
             this.flowLayoutPanel_ConnectLabel.SuspendLayout();
@@ -245,6 +247,8 @@ namespace SettingWindow
             this.tableLayoutPanel1.Controls.Add(this.label_Channel, 0, 5);
             this.tableLayoutPanel1.Controls.Add(this.comboBox_Stealth, 1, 6);
             this.tableLayoutPanel1.Controls.Add(this.comboBox_Channel, 1, 5);
+            this.tableLayoutPanel1.Controls.Add(this.label_STIP, 0, 11);
+            this.tableLayoutPanel1.Controls.Add(this.button_STIPSettings, 1, 11);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
             // button_Close
@@ -284,6 +288,18 @@ namespace SettingWindow
             this.comboBox_Channel.FormattingEnabled = true;
             this.comboBox_Channel.Name = "comboBox_Channel";
             this.comboBox_Channel.SelectedIndexChanged += new System.EventHandler(this.comboBox_Channel_SelectedIndexChanged);
+            // 
+            // label_STIP
+            // 
+            resources.ApplyResources(this.label_STIP, "label_STIP");
+            this.label_STIP.Name = "label_STIP";
+            // 
+            // button_STIPSettings
+            // 
+            resources.ApplyResources(this.button_STIPSettings, "button_STIPSettings");
+            this.button_STIPSettings.Name = "button_STIPSettings";
+            this.button_STIPSettings.UseVisualStyleBackColor = true;
+            this.button_STIPSettings.Click += new System.EventHandler(this.button_STIPSettings_Click);
             // 
             // WLANSettings
             // 
@@ -340,5 +356,7 @@ namespace SettingWindow
         private System.Windows.Forms.Label label_Stealth;
         private System.Windows.Forms.ComboBox comboBox_Stealth;
         private System.Windows.Forms.Button button_Close;
+        private System.Windows.Forms.Label label_STIP;
+        private System.Windows.Forms.Button button_STIPSettings;
     }
 }

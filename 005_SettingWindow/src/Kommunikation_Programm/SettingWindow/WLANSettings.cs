@@ -51,6 +51,7 @@ namespace SettingWindow
                 new ControlList(label_SSIDSearch, button_SSIDSearch),
                 new ControlList(label_Encryption, comboBox_Encryption),
                 new ControlList(flowLayoutPanel_EnctryptionLabel, flowLayoutPanel_EnctryptionControl),
+                new ControlList(label_STIP, button_STIPSettings),
                 new ControlList(label_Apply, button_Apply),
                 new ControlList(flowLayoutPanel_ConnectLabel, flowLayoutPanel_ConnectControl),
                 new ControlList(label_Close, button_Close),
@@ -67,6 +68,7 @@ namespace SettingWindow
                 new ControlList(flowLayoutPanel_EnctryptionLabel, flowLayoutPanel_EnctryptionControl),
                 new ControlList(label_Channel, comboBox_Channel),
                 new ControlList(label_Stealth, comboBox_Stealth),
+                new ControlList(label_11n, comboBox_11n),
                 new ControlList(label_Apply, button_Apply),
                 new ControlList(label_Close, button_Close),
             };
@@ -512,6 +514,12 @@ namespace SettingWindow
         {
             get { return comboBox_Channel; }
             set { comboBox_Channel = value; }
+        }
+
+        public Button Button_STIPSettings
+        {
+            get { return button_STIPSettings; }
+            set { button_STIPSettings = value; }
         }
     }
 }

@@ -11,7 +11,7 @@ namespace SettingWindow
     {
         public virtual string cond { get; set; } = "START";
         // コンストラクタ
-        public ControllerTrigStartWeekParam(Control control, Channel ch = null) : base(control, ch)
+        public ControllerTrigStartWeekParam(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamCheckTrigWeek(Channel);
         }
@@ -64,7 +64,7 @@ namespace SettingWindow
         public override string cond { get; set; } = "STOP";
 
         // コンストラクタ
-        public ControllerTrigStopWeekParam(Control control, Channel ch = null) : base(control, ch)
+        public ControllerTrigStopWeekParam(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamCheckTrigStopWeek(Channel);
         }

@@ -143,7 +143,7 @@ namespace SettingWindow
         public ControllerButtonWLANApply(System.Windows.Forms.Control control, Channel ch = null) : base(control, ch)
         {
             Control = (System.Windows.Forms.Button)control;
-            Param = new ParamWLANApply(Channel);
+            Param = new ParamWLANApplySettings(Channel);
         }
         // セットパラメータ
         public override void SetParam(string str, _DevIoManager.Result result = null)

@@ -35,7 +35,7 @@ namespace SettingWindow
             ManagerLevel
                 = ControllerManager.Builder.Instance
                 .SetView(this)
-                .SetDecimalPoint(Settings.Default.DecimalPoint)
+                .SetDecimalPoint(Properties.Settings.Default.DecimalPoint)
                 .Build(Key);
 
             // TrigかAlarmかStartかStopか

@@ -40,7 +40,7 @@ namespace SettingWindow
 			SetError(false);
 			Control.Text = Param._Param;
 			SkipEvent = false;
-			Disable();
+			Disable("");
 			return true;
 		}
 
@@ -125,7 +125,7 @@ namespace SettingWindow
 
 				if (ret)
 				{
-					ret = Manager.funcConnectWindow?.Invoke() ?? true;
+					ret = (bool?)Manager.funcConnectWindow?.Invoke() ?? true;
 				}
 				form.Invoke(new System.Action(() =>
 				{

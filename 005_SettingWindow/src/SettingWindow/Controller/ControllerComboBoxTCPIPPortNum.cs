@@ -37,7 +37,7 @@ namespace SettingWindow
 
                 if (ret)
                 {
-                    ret = Manager.funcConnectWindow?.Invoke() ?? true;
+                    ret = (bool?)Manager.funcConnectWindow?.Invoke() ?? true;
                 }
                 form.Invoke(new System.Action(() =>
                 {
@@ -60,7 +60,7 @@ namespace SettingWindow
         }
 
 
-        public string GetReadCommand()
+        public override string GetReadCommand()
         {
             Param.QueryCommand = ":IF:PORT?";
             if (GetWLANMode() != "OFF")
@@ -71,7 +71,7 @@ namespace SettingWindow
             return Param.GetQueryCommand();
         }
 
-        public string GetSendCommand()
+        public override string GetSendCommand()
         {
             Param.SendCommand = ":IF:PORT ";
             if (GetWLANMode() != "OFF")

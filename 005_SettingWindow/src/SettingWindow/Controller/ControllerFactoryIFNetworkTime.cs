@@ -4,8 +4,6 @@ using ErrorLogWindow;
 using Component;
 using ProcessingWindow;
 using SettingWindow.Properties;
-using static ErrorLogTextForm.ErrorLog;
-using DecimalPoint_Math;
 
 namespace SettingWindow
 {

@@ -26,7 +26,7 @@ namespace SettingWindow
             Control.Text = ReplacePeriodToCommaByDecimalSetting (Limit.GetLimitStr());
             SkipEvent = false;
 
-            Disable();
+            Disable("");
             return true;
         }
 

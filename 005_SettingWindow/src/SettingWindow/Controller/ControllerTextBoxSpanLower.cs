@@ -21,7 +21,7 @@ namespace SettingWindow
             SkipEvent = true;
             Control.Text = ReplacePeriodToCommaByDecimalSetting(Param._Param);
             SkipEvent = false;
-            Disable();
+            Disable("");
             return true;
         }
         

@@ -25,7 +25,7 @@ namespace SettingWindow
             Control.Text = ReplacePeriodToCommaByDecimalSetting(Param._Param);
             SkipEvent = false;
 
-            Disable();
+            Disable("");
             return true;
         }
 

@@ -39,7 +39,7 @@ namespace SettingWindow
                         { "YD/H", "yd/h" },
                         { "MILES/H", "miles/h" },
                     };
-        public ParamEUUnitSelectVelocity() : base(null) { }
+        public ParamEUUnitSelectVelocity() : base() { }
         public ParamEUUnitSelectVelocity(ParamConcrete param) : base(param) { }
     }
 
@@ -53,7 +53,7 @@ namespace SettingWindow
                         { "G", "G" },
                         { "FT/S2", "ft/s2" },
                     };
-        public ParamEUUnitSelectAccel() : base(null) { }
+        public ParamEUUnitSelectAccel() : base() { }
         public ParamEUUnitSelectAccel(ParamConcrete param) : base(param) { }
     }
 
@@ -67,7 +67,7 @@ namespace SettingWindow
                         { "RPM", "rpm" },
                         { "RPM2", "RPM" },
                     };
-        public ParamEUUnitSelectFreq() : base(null) { }
+        public ParamEUUnitSelectFreq() : base() { }
         public ParamEUUnitSelectFreq(ParamConcrete param) : base(param) { }
     }
 
@@ -90,7 +90,7 @@ namespace SettingWindow
                         ["DYN"] = "dyn",
                         ["PDL"] = "pdl",
                     };
-        public ParamEUUnitSelectMass() : base(null) { }
+        public ParamEUUnitSelectMass() : base() { }
         public ParamEUUnitSelectMass(ParamConcrete param) : base(param) { }
     }
 
@@ -108,7 +108,7 @@ namespace SettingWindow
                         { "CAL", "cal" },
                         { "ERG/S", "erg/s" },
                     };
-        public ParamEUUnitSelectEnergy() : base(null) { }
+        public ParamEUUnitSelectEnergy() : base() { }
         public ParamEUUnitSelectEnergy(ParamConcrete param) : base(param) { }
     }
 
@@ -124,7 +124,7 @@ namespace SettingWindow
                         { "PSI", "PSI" },
                         { "PSI2", "psi" },
                     };
-        public ParamEUUnitSelectPressure() : base(null) { }
+        public ParamEUUnitSelectPressure() : base() { }
         public ParamEUUnitSelectPressure(ParamConcrete param) : base(param) { }
     }
 
@@ -155,7 +155,7 @@ namespace SettingWindow
                         { "LB/S", "lb/s" },
                         { "PDL/S", "pdl/s" },
                     };
-        public ParamEUUnitSelectFlow() : base(null) { }
+        public ParamEUUnitSelectFlow() : base() { }
         public ParamEUUnitSelectFlow(ParamConcrete param) : base(param) { }
     }
 
@@ -168,7 +168,7 @@ namespace SettingWindow
                         { "DEGF", Resources.DegF },
                     };
 
-        public ParamEUUnitSelectTemp() : base(null) { }
+        public ParamEUUnitSelectTemp() : base() { }
         public ParamEUUnitSelectTemp(ParamConcrete param) : base(param) { }
     }
 
@@ -180,7 +180,7 @@ namespace SettingWindow
                         { "ME", "mε" },
                         { "MV/V", "mV/V" },
                     };
-        public ParamEUUnitSelectStrain() : base(null) { }
+        public ParamEUUnitSelectStrain() : base() { }
         public ParamEUUnitSelectStrain(ParamConcrete param) : base(param) { }
     }
     class ParamEUUnitSelectBrightness : ParamEUUnitSelect
@@ -194,7 +194,7 @@ namespace SettingWindow
                         { "LUX", "lux" },
                         { "KLUX", "klux" },
                     };
-        public ParamEUUnitSelectBrightness() : base(null) { }
+        public ParamEUUnitSelectBrightness() : base() { }
         public ParamEUUnitSelectBrightness(ParamConcrete param) : base(param) { }
     }
     class ParamEUUnitSelectConcentration : ParamEUUnitSelect
@@ -204,7 +204,7 @@ namespace SettingWindow
                         { "PPM", "ppm" },
                         { "PPM2", "PPM" },
                     };
-        public ParamEUUnitSelectConcentration() : base(null) { }
+        public ParamEUUnitSelectConcentration() : base() { }
         public ParamEUUnitSelectConcentration(ParamConcrete param) : base(param) { }
     }
 

@@ -160,4 +160,64 @@ namespace SettingWindow
     }
     #endregion
     #endregion
+    #region WEB_S
+    class ParamWEBServerAuth : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WEB:AUTH?";
+        public override string SendCommand { get; set; } = ":WEB:AUTH ";
+        public override Dictionary<string, string> ParamDictionary { get; set; }
+        = new Dictionary<string, string>(){
+                        { "OFF", Resources.Disable },
+                        { "ON", Resources.Enable },
+                    };
+        public ParamWEBServerAuth(Channel ch = null) : base(ch) { }
+    }
+    class ParamWEBServerDeleteCertificate : ParamConcrete
+    {
+        public override string SendCommand { get; set; } = ":WEB:CERT:CLR";
+        public ParamWEBServerDeleteCertificate(Channel ch = null) : base(ch) { }
+    }
+    class ParamWEBServerDeletePrivateKey : ParamConcrete
+    {
+        public override string SendCommand { get; set; } = ":WEB:PRIV:CLR";
+        public ParamWEBServerDeletePrivateKey(Channel ch = null) : base(ch) { }
+    }
+    class ParamWEBServerSecure : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WEB:SECURE?";
+        public override string SendCommand { get; set; } = ":WEB:SECURE ";
+        public override Dictionary<string, string> ParamDictionary { get; set; }
+        = new Dictionary<string, string>(){
+                        { "OFF", Resources.Off },
+                        { "ON", Resources.On },
+                    };
+        public ParamWEBServerSecure(Channel ch = null) : base(ch) { }
+    }
+    class ParamIFWEBServerPassword : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WEB:PASS?";
+        public override string SendCommand { get; set; } = ":WEB:PASS \"{0}\"";
+        public ParamIFWEBServerPassword(Channel ch = null) : base(ch) { }
+        public override string GetSendCommand()
+        {
+            return string.Format(SendCommand, GetParam());
+        }
+    }
+    class ParamWEBServerPortNum : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WEB:PORT?";
+        public override string SendCommand { get; set; } = ":WEB:PORT ";
+        public ParamWEBServerPortNum(Channel ch = null) : base(ch) { }
+    }
+    class ParamWEBServerUser : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WEB:USER?";
+        public override string SendCommand { get; set; } = ":WEB:USER \"{0}\"";
+        public ParamWEBServerUser(Channel ch = null) : base(ch) { }
+        public override string GetSendCommand()
+        {
+            return string.Format(SendCommand, GetParam());
+        }
+    }
+    #endregion
 }

@@ -1,6 +1,7 @@
 using Component;
 using SettingWindow.Properties;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace SettingWindow
 {
@@ -138,9 +139,9 @@ namespace SettingWindow
     {
         public override string QueryCommand { get; set; } = ":IF:IP?";
         public override string SendCommand { get; set; } = ":IF:IP ";
-        public ParamConcrete paramAdd2 { get; set; } = new ParamConcrete(null);
-        public ParamConcrete paramAdd3 { get; set; } = new ParamConcrete(null);
-        public ParamConcrete paramAdd4 { get; set; } = new ParamConcrete(null);
+        public ParamConcrete paramAdd2 { get; set; } = new ParamConcrete();
+        public ParamConcrete paramAdd3 { get; set; } = new ParamConcrete();
+        public ParamConcrete paramAdd4 { get; set; } = new ParamConcrete();
         public List<ParamConcrete> list { get; set; } = new List<ParamConcrete>();
         public ParamIFIPadd(Channel ch = null) : base(ch)
         {
@@ -255,6 +256,116 @@ namespace SettingWindow
     }
 
     public class ParamIFWLANSelectOld : ParamConcrete { public ParamIFWLANSelectOld(Channel ch = null) : base(ch) { } }
+
+    #region 無線LAN詳細設定
+    class ParamWLANEncryptionMethod : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:ENCRYPT?";
+        public override string SendCommand { get; set; } = ":WLAN:ENCRYPT ";
+        public override Dictionary<string, string> ParamDictionary { get; set; }
+        = new Dictionary<string, string>(){
+                        { "OFF", Resources.Off },
+                        { "WEP", "WEP" },
+                        { "WPA", "WPA" },
+                    };
+        public ParamWLANEncryptionMethod(Channel ch = null) : base(ch) { }
+    }
+
+    class ParamWLANPassword : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:PASS?";
+        public override string SendCommand { get; set; } = ":WLAN:PASS \"{0}\"";
+        public ParamWLANPassword(Channel ch = null) : base(ch) { }
+        public override string GetSendCommand()
+        {
+            return string.Format(SendCommand, GetParam());
+        }
+    }
+
+    class ParamWLANWEPKey : ParamWLANPassword
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:WEPKEY?";
+        public override string SendCommand { get; set; } = ":WLAN:WEPKEY \"{0}\"";
+        public ParamWLANWEPKey(Channel ch = null) : base(ch) { }
+    }
+
+    class ParamWLANChannel : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:CHANNEL?";
+        public override string SendCommand { get; set; } = ":WLAN:CHANNEL ";
+        public override Dictionary<string, string> ParamDictionary { get; set; }
+        = Enumerable.Range(1, 13).ToDictionary(x => x.ToString(), x => x.ToString());
+        public ParamWLANChannel(Channel ch = null) : base(ch) { }
+    }
+
+    class ParamWLANStealth : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:STEALTH?";
+        public override string SendCommand { get; set; } = ":WLAN:STEALTH ";
+        public override Dictionary<string, string> ParamDictionary { get; set; }
+        = new Dictionary<string, string>(){
+                        { "OFF", Resources.Off },
+                        { "ON", Resources.On },
+                    };
+        public ParamWLANStealth(Channel ch = null) : base(ch) { }
+    }
+
+    class ParamWLANNMode : ParamWLANStealth
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:NMODE?";
+        public override string SendCommand { get; set; } = ":WLAN:NMODE ";
+        public ParamWLANNMode(Channel ch = null) : base(ch) { }
+    }
+
+    // 接続状態（CONNECTEDのとき接続済み）
+    class ParamWLANStat : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:STAT?";
+        public ParamWLANStat(Channel ch = null) : base(ch) { }
+    }
+
+    // SSID検索（問い合わせで検索し "SSID",暗号化,強さ,... を返す。見つからなければNONE）
+    class ParamWLANSSIDSearch : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:SEARCH?";
+        public ParamWLANSSIDSearch(Channel ch = null) : base(ch) { }
+    }
+
+    // 接続（実行後OKになるまで読み込み）
+    class ParamWLANConnect : ParamWLANApplySettings
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:CONNECT?";
+        public override string SendCommand { get; set; } = ":WLAN:CONNECT EXEC";
+        public ParamWLANConnect(Channel ch = null) : base(ch) { }
+    }
+
+    class ParamWLANDisConnect : ParamWLANApplySettings
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:DISCONNECT?";
+        public override string SendCommand { get; set; } = ":WLAN:DISCONNECT EXEC";
+        public ParamWLANDisConnect(Channel ch = null) : base(ch) { }
+    }
+
+    // WPS実行（状態はParamWLANWPSStatで読み込み）
+    class ParamWLANWPSExec : ParamWLANApplySettings
+    {
+        public override string QueryCommand { get; set; } = "";
+        public override string SendCommand { get; set; } = ":WLAN:WPS EXEC";
+        public ParamWLANWPSExec(Channel ch = null) : base(ch) { }
+    }
+
+    class ParamWLANWPSStat : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":WLAN:WPS?";
+        public ParamWLANWPSStat(Channel ch = null) : base(ch) { }
+    }
+
+    class ParamWLANWPSAbort : ParamWLANWPSExec
+    {
+        public override string SendCommand { get; set; } = ":WLAN:WPS:ABORT EXEC";
+        public ParamWLANWPSAbort(Channel ch = null) : base(ch) { }
+    }
+    #endregion
     #endregion
 
     #region メール送信関連

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Component;
 using _DevIoManager;
-using _UserMessageResolver;
 
 namespace SettingWindow
 {

@@ -21,7 +21,7 @@ namespace SettingWindow
             controllerMath.SkipEvent = true;
             Control.Text = ((ParamLabel)Param)._Param;
             controllerMath.SkipEvent = false;
-            Disable();
+            Disable("");
 
             return true;
         }

@@ -5,7 +5,7 @@ namespace SettingWindow
 {
     class ControllerDataBackupBehavior : ControllerConcrete
     {
-        public ControllerDataBackupBehavior(Control control, Channel ch = null) : base(control, ch)
+        public ControllerDataBackupBehavior(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamDataBackupBehavior(Channel);
         }

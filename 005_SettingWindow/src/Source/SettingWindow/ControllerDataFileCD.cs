@@ -6,7 +6,7 @@ namespace SettingWindow
 {
     class ControllerDataFileCD : ControllerConcrete
     {
-        public ControllerDataFileCD(Control control, Channel ch = null) : base(control, ch)
+        public ControllerDataFileCD(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = (ParamDataFileCD)new ParamDataFileCD(Channel);
         }

@@ -6,7 +6,7 @@ namespace SettingWindow
 {
     class ControllerDataMeasRecord : ControllerConcrete
     {
-        public ControllerDataMeasRecord(Control control, Channel ch = null) : base(control, ch)
+        public ControllerDataMeasRecord(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamDataMeasRecord(Channel);
         }

@@ -34,7 +34,7 @@ namespace SettingWindow
             backupdest.SkipEvent = true;
             Control.Text = Param._Param;
             backupdest.SkipEvent = false;
-            Disable();
+            Disable("");
             return true;
         }
 
@@ -43,7 +43,7 @@ namespace SettingWindow
             SetError(false);
             if (old != val)
             {
-                Manager.View.Invoke(new Action(() =>
+                ((Control)Manager.View).Invoke(new Action(() =>
                 {
                     Init();
                 }));

@@ -21,7 +21,7 @@ namespace SettingWindow
             }
             Control.Text = ReplacePeriodToCommaByDecimalSetting(CalcCapacity(Param._Param));
             SkipEvent = false;
-            Disable();
+            Disable("");
             return true;
         }
         public string CalcCapacity(string str)

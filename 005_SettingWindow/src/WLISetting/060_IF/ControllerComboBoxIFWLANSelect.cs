@@ -35,6 +35,7 @@ namespace SettingWindow
             Subscribe(GetController("AP_SUBNET4"));
             Subscribe(GetController("AP_PORT"));
             Subscribe(GetController("AP_KEEPA"));
+            Subscribe(GetController("AP_RESET"));
             Subscribe(GetController("FTP_CLIENT"));
             Subscribe(GetController("MAIL_SEND"));
             Subscribe(GetController("MAIL_SEND_SERVER"));
@@ -46,7 +47,7 @@ namespace SettingWindow
         }
         public override bool Init()
         {
-            Disable();
+            Disable("");
 
 			string mode = Manager?.Mode;
 

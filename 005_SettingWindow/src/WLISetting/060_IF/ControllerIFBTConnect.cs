@@ -5,7 +5,7 @@ namespace SettingWindow
 {
     class ControllerIFBTConnect : ControllerConcrete
     {
-        public ControllerIFBTConnect(Control control, Channel ch = null) : base(control, ch)
+        public ControllerIFBTConnect(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamIFBTConnect(this.Channel);
         }

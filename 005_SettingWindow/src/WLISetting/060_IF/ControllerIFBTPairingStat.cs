@@ -6,7 +6,7 @@ namespace SettingWindow
 {
     class ControllerIFBTPairingStat : ControllerConcrete
     {
-        public ControllerIFBTPairingStat(Control control, Channel ch = null) : base(control, ch)
+        public ControllerIFBTPairingStat(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamIFBTPairingStat(this.Channel);
         }

@@ -5,7 +5,7 @@ namespace SettingWindow
 {
     class ControllerIFBluetoothPairingCancel : ControllerConcrete
     {
-        public ControllerIFBluetoothPairingCancel(Control control, Channel ch = null) : base(control, ch)
+        public ControllerIFBluetoothPairingCancel(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamIFBluetoothPairingCancel(this.Channel);
         }

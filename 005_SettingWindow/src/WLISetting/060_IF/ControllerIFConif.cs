@@ -5,7 +5,7 @@ namespace SettingWindow
 {
     class ControllerIFConif : ControllerConcrete
     {
-        public ControllerIFConif(Control control, Channel ch = null) : base(control, ch)
+        public ControllerIFConif(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamIFConif(this.Channel);
         }

@@ -5,7 +5,7 @@ namespace SettingWindow
 {
     class ControllerIFInfoOpt : ControllerConcrete
     {
-        public ControllerIFInfoOpt(Control control, Channel ch = null) : base(control, ch)
+        public ControllerIFInfoOpt(Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamIFInfoOpt(this.Channel);
         }

@@ -23,7 +23,7 @@ namespace SettingWindow
         }
         public override bool Init()
         {
-            Disable();
+            Disable("");
             SkipEvent = true;
             Control.Text = Param.GetParamValue();
             SkipEvent = false;

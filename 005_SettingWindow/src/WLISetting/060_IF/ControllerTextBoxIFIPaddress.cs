@@ -31,7 +31,7 @@ namespace SettingWindow
             con.SkipEvent = true;
             Control.Text = Param._Param;
             con.SkipEvent = false;
-            Disable();
+            Disable("");
             return true;
         }
         public override void SetParam(string str, _DevIoManager.Result result = null)
@@ -188,7 +188,7 @@ namespace SettingWindow
             var ret = ReadCommand(act);
             return ret;
         }
-        public virtual string GetReadCommand()
+        public override string GetReadCommand()
         {
             Param.QueryCommand = ":IF:IP?";
             if (GetWLANMode() != "OFF")
@@ -197,7 +197,7 @@ namespace SettingWindow
             }
             return Param.GetQueryCommand();
         }
-        public virtual string GetSendCommand()
+        public override string GetSendCommand()
         {
             Param.SendCommand = ":IF:IP ";
             if(GetWLANMode() != "OFF")

@@ -433,10 +433,7 @@ namespace SettingWindow
         {
             this.Cursor = Cursors.WaitCursor;
 
-            if (ManagerIFFtpServer.EventChange("APPLY").Value)
-            {
-                ForcusOutOnButton(sender, e);
-            }
+            ManagerIFFtpServer.EventChange("APPLY");
 
             this.Cursor = Cursors.Default;
         }

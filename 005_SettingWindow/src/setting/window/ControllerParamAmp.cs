@@ -27,7 +27,7 @@ namespace SettingWindow
 
         public override bool Init()
         {
-            Disable();
+            Disable("");
             SkipEvent = true;
             Control.Value = GetUnit();
             SkipEvent = false;
@@ -143,7 +143,7 @@ namespace SettingWindow
 
         public override bool Init()
         {
-            Disable();
+            Disable("");
             SkipEvent = true;
             Control.Value = GetUnit();
             SkipEvent = false;
@@ -203,7 +203,7 @@ namespace SettingWindow
 
         public override bool Init()
         {
-            Disable();
+            Disable("");
             return true;
         }
     }
@@ -232,7 +232,7 @@ namespace SettingWindow
             SkipEvent = true;
             Param._Param = str;
             GetController("ALLFILTER", null).EventChange("ALLFILTER");
-            RequestReload();
+            RequestReload("");
             SkipEvent = false;
             return true;
         }

@@ -17,7 +17,7 @@ namespace SettingWindow
         /// </summary>
         /// <param name="control"></param>
         /// <param name="ch"></param>
-        public ControllerAllFilter(System.Windows.Forms.Control control, Channel ch = null) : base(control, ch)
+        public ControllerAllFilter(System.Windows.Forms.Control control = null, Channel ch = null) : base(control, ch)
         {
             Param = new ParamConcrete(Channel);
         }

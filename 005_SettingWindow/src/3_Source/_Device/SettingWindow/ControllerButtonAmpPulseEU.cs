@@ -26,7 +26,7 @@ namespace SettingWindow
         /// <param name="str">入力文字列</param>
         public override bool EventChange(string code, Channel ch = null, string str = "")
         {
-            var newForm = new EUSettingForm() { ManagerMain = this.Manager, Channel = this.Channel,input = InputSelect.Pulse};
+            var newForm = new EUSettingForm() { ManagerMain = this.Manager, Channel = this.Channel,input = InputSelect.enum_Pulse};
             newForm.ShowDialog();
             return true;
         }

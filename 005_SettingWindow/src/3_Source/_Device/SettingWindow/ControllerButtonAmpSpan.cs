@@ -143,7 +143,7 @@ namespace SettingWindow
         /// </summary>
         public override void DisableRecord()
         {
-            if (this.Manager.Stat == Stat.Normal_Record)
+            if (this.Manager.Stat == Stat.Stop)
                 return;
             base.Control.Enabled = false;
             ((System.Windows.Forms.DataGridViewCell)base.Control).ReadOnly = true;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Component;
-using AldenorDevIo;
 
 namespace SettingWindow
 {

@@ -5,7 +5,7 @@ namespace SettingWindow
 {
     class ControllerSave : ControllerConcrete
     {
-        public ControllerSave(Control control, Channel ch = null) : base(control, ch)
+        public ControllerSave(Control control = null, Channel ch = null) : base(control, ch)
         {
             this.Param = new ParamSave();
         }

@@ -1,5 +1,4 @@
 using Component;
-using AldenorDevIo;
 using System.Windows.Forms;
 
 namespace SettingWindow
@@ -7,7 +6,7 @@ namespace SettingWindow
     class ControllerStat : ControllerConcrete
     {
 
-        public ControllerStat(Control control,Channel ch = null) : base(control,ch)
+        public ControllerStat(Control control = null,Channel ch = null) : base(control,ch)
         {
             this.Param = new ParamStat(this.Channel);
         }

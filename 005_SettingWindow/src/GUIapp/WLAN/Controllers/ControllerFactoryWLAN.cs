@@ -29,7 +29,8 @@ namespace SettingWindow
             m.AddController("APPLY", null, new ControllerButtonWLANApply(wlan.Button_Apply));
             m.AddController("CONNECT", null, new ControllerButtonWLANConnect(wlan.Button_Conect));
             m.AddController("DISCONNECT", null, new ControllerButtonWLANDisConnect(wlan.Button_DisConnect));
-
+            m.AddController("N_MODE", null, new ControllerComboBoxWLANNMode(wlan.ComboBox_11n));
+            m.AddController("STIP", null, new ControllerButtonSTIP(wlan.Button_STIPSettings));
 
             m.AddController("LABEL_PASSWORD", null, new ControllerLabelWLANPassword(wlan.Label_Password));
             m.AddController("LABEL_WEPKEY", null, new ControllerLabelWLANWEPKey(wlan.Label_WEPKey));
@@ -73,7 +74,8 @@ namespace SettingWindow
             m.AddController("APPLY", null, new ControllerButtonWLANApplyAPMode(wlan.Button_Apply));
             m.AddController("CONNECT", null, new ControllerButtonWLANConnect(wlan.Button_Conect));
             m.AddController("DISCONNECT", null, new ControllerButtonWLANDisConnect(wlan.Button_DisConnect));
-
+            m.AddController("N_MODE", null, new ControllerComboBoxWLANNMode(wlan.ComboBox_11n));
+            m.AddController("STIP", null, new ControllerButtonSTIP(wlan.Button_STIPSettings));
 
             m.AddController("LABEL_PASSWORD", null, new ControllerLabelWLANPassword(wlan.Label_Password));
             m.AddController("LABEL_WEPKEY", null, new ControllerLabelWLANWEPKey(wlan.Label_WEPKey));

@@ -1,7 +1,5 @@
 using Component;
-using DevIoManager;
 using System;
-using UtilityTool;
 using System.Windows.Forms;
 using System.Threading;
 using Task = System.Threading.Tasks.Task;

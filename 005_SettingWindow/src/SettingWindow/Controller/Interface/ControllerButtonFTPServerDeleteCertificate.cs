@@ -1,5 +1,4 @@
 using Component;
-using DevIoManager;
 using ProcessingWindow;
 using System.Windows.Forms;
 

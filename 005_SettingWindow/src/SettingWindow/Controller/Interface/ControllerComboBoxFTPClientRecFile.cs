@@ -1,6 +1,5 @@
 using Component;
 using System.Windows.Forms;
-using DevIoManager;
 using SettingWindow.Properties;
 using System;
 
@@ -88,7 +87,7 @@ namespace SettingWindow
     }
     class ControllerComboBoxFTPClientRecFileParam : ControllerComboBoxFTPClientRecFile
     {
-        public ControllerComboBoxFTPClientRecFileParam(Control control, Channel ch = null) : base(control, ch)
+        public ControllerComboBoxFTPClientRecFileParam(Control control = null, Channel ch = null) : base(control, ch)
         {
           Param = new ParamFTPClientRecFile(Channel);
         }

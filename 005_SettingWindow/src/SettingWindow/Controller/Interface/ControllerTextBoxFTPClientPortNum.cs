@@ -1,7 +1,6 @@
 using System;
 using Component;
 using System.Windows.Forms;
-using DevIoManager;
 using es = SettingWindow.Properties.Resources;
 
 namespace SettingWindow

@@ -1,5 +1,4 @@
 using Component;
-using AldenorDevIo;
 using ProcessingWindow;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,7 @@ using System.Runtime.InteropServices.WindowsRuntime;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static AldenorDevIo._DevIoManager;
+using _DevIoManager;
 
 namespace SettingWindow
 {
@@ -16,7 +15,7 @@ namespace SettingWindow
         public ControllerButtonWLANApplyAPMode(Control control, Channel ch = null) : base(control, ch)
         {
             Control = (Button)control;
-            Param = new ParamWLANApply(Channel);
+            Param = new ParamWLANApplySettings(Channel);
         }
 
         public override bool EventChange(string code,Channel ch = null, string str = "")
@@ -169,7 +168,7 @@ namespace SettingWindow
                 }
                 if (ret == true)
                 {
-                    ret = RequestRead();
+                    ret = RequestRead(code);
                 }
 
                 if (ret == true)
@@ -335,7 +334,7 @@ namespace SettingWindow
             string a = Param.GetSendCommand();
             string b = Param.GetQueryCommand();
 
-            DevIoManager?.EnQueue(CreateCommandComponent(a, b));
+            DevIoManager?.EnQueue(CreateCommandComponent(a, b, false));
 
             return DevIoManager.result.result;
         }
@@ -702,7 +701,7 @@ namespace SettingWindow
             string a = Param.GetSendCommand();
             string b = "";
 
-            DevIoManager?.EnQueue(CreateCommandComponent(a, b), 100000, 100000);
+            DevIoManager?.EnQueue(CreateCommandComponent(a, b, false), 100000, 100000);
 
             return DevIoManager.result.result;
         }

@@ -241,7 +241,7 @@ namespace SettingWindow
             var strComm = Param.GetSendCommand();
             var strCommRead = Param.GetQueryCommand();
 
-            DevIoManager?.EnQueue(CreateCommandComponent(strComm, strCommRead, true));
+            DevIoManager?.EnQueue(CreateCommandComponent(strComm, strCommRead, false));
 
             return DevIoManager.result.result;
         }

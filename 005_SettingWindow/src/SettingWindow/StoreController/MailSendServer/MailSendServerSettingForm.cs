@@ -1,9 +1,5 @@
-using _DataManeger;
 using _DevIoManager;
 using Component;
-using Controller;
-using ExtensionFunction;
-using AldenorDevIo;
 using ProcessingWindow;
 using SettingWindow.Properties;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Component.Event;
 using Component;
 
 namespace SettingWindow
@@ -23,7 +22,7 @@ namespace SettingWindow
 
         public override void DisableRecord()
         {
-            if (Manager.Stat == Stat.Recording)
+            if (Manager.Stat != Stat.Recording)
                 return;
             Control.Enabled = false;
         }

@@ -29,7 +29,7 @@ namespace SettingWindow
         {
             Disable("");
             SkipEvent = true;
-            Control.Value = IsCheckedVisiableCells().ToString();
+            Control.Value = IsCheckedVisiableCells();
             SkipEvent = false;
             return true;
         }

@@ -732,10 +732,20 @@ namespace Component
             return new CommandComponent { Send = send, Read = read, isRead = isRead, Func = func };
         }
 
+        // 送受信するコマンド（接続先などで変わるものは派生でOverride）
+        public virtual string GetReadCommand()
+        {
+            return Param.GetQueryCommand();
+        }
+        public virtual string GetSendCommand()
+        {
+            return Param.GetSendCommand();
+        }
+
         public override bool SendCommand(Action<string, _DevIoManager.Result> func = null)
         {
-            string send = Param.GetSendCommand();
-            string read = Param.GetQueryCommand();
+            string send = GetSendCommand();
+            string read = GetReadCommand();
 
             DevIoManager?.EnQueue(CreateCommandComponent(send, read, false, (func ?? SetParam)), -1, -1);
 
@@ -745,8 +755,8 @@ namespace Component
 
         public override bool ReadCommand(Action<string, _DevIoManager.Result> func = null)
         {
-            string send = Param.GetSendCommand();
-            string read = Param.GetQueryCommand();
+            string send = GetSendCommand();
+            string read = GetReadCommand();
 
             DevIoManager?.EnQueue(CreateCommandComponent(send, read, true, (func ?? SetParam)), -1, -1);
 
@@ -755,7 +765,7 @@ namespace Component
 
         public override bool SendCommandSendOnly()
         {
-            string send = Param.GetSendCommand();
+            string send = GetSendCommand();
             string read = "";
 
             DevIoManager?.EnQueue(CreateCommandComponent(send, read, false), 100000, 100000);

@@ -19,7 +19,7 @@ namespace Component
         {
             Disable("");
             SkipEvent = true;
-            Control.Value = Param.GetParamValue();
+            Control.Value = Param.GetParamValue() == "true";
             SkipEvent = false;
             return true;
         }

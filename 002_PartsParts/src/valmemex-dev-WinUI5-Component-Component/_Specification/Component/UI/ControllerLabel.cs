@@ -44,12 +44,12 @@ namespace Component
 
         public override bool SendCommand(Action<string, _DevIoManager.Result> func = null)
         {
-            return true;
+            return base.SendCommand(func);
         }
 
         public override bool ReadCommand(Action<string, _DevIoManager.Result> func = null)
         {
-            return true;
+            return base.ReadCommand(func);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace SettingWindow
                     GetController("FILECD").Param._Param = path;
 
                     //メッセージから抜き出さなくても名前があるのでそちらで抜いてしまう
-                    GetController("CAPT").Control.Text= filecontrol.SelectedFilePath;
+                    ((Control)GetController("CAPT").Control).Text= filecontrol.SelectedFilePath;
 
                     
                     

@@ -524,6 +524,7 @@ namespace SettingWindow
     internal class ParamOtherInit : ParamConcrete
     {
         public override string QueryCommand { get; set; } = ":OPT:INIT?";
+        public override string SendCommand  { get; set; } = ":OPT:INIT ";
 
         public ParamOtherInit(Channel ch = null) : base(ch)
         {
@@ -790,6 +791,107 @@ namespace SettingWindow
     }
 
     /// <summary>
+    ///     トリガ　ソース（開始条件）
+    ///     応答はソースの後ろに値が付く（DATE,"日時"、WEEK,曜日,時刻、ALAR,番号、TIME,秒）
+    /// </summary>
+    internal class ParamTrigStartSource : ParamConcreteTrig
+    {
+        public override string QueryCommand { get; set; } = ":TRIG:COND{0}:SOUR?";
+        public override string SendCommand  { get; set; } = ":TRIG:COND{0}:SOUR ";
+        public override Dictionary<string, string> ParamDictionary { get; set; } = new Dictionary<string, string>
+        {
+            ["OFF"]  = Resources.Off,        //オフ
+            ["AMP"]  = Resources.Level,      //レベル
+            ["ALAR"] = Resources.Alarm,      //アラーム
+            ["DATE"] = Resources.Date,       //日時
+            ["EXT"]  = Resources.Ext,        //外部
+            ["WEEK"] = Resources.Weekly,     //曜日
+            ["TIME"] = Resources.Time        //時間
+        };
+
+        public ParamTrigStartSource(Channel ch = null) : base(ch)
+        {
+        }
+
+        public ParamTrigStartSource(ParamConcrete param) : base(param)
+        {
+        }
+    }
+
+    internal class ParamTrigStopSource : ParamTrigStartSource
+    {
+        public override int cond { get; set; } = 1;
+
+        public ParamTrigStopSource(Channel ch = null) : base(ch)
+        {
+        }
+
+        public ParamTrigStopSource(ParamConcrete param) : base(param)
+        {
+        }
+    }
+
+    /// <summary>
+    ///     トリガ　ソース（終了条件、外部サンプリング時は時間指定なし）
+    /// </summary>
+    internal class ParamTrigStopSourceExternal : ParamTrigStopSource
+    {
+        public override Dictionary<string, string> ParamDictionary { get; set; } = new Dictionary<string, string>
+        {
+            ["OFF"]  = Resources.Off,
+            ["AMP"]  = Resources.Level,
+            ["ALAR"] = Resources.Alarm,
+            ["DATE"] = Resources.Date,
+            ["EXT"]  = Resources.Ext,
+            ["WEEK"] = Resources.Weekly
+        };
+
+        public ParamTrigStopSourceExternal(ParamConcrete param) : base(param)
+        {
+        }
+    }
+
+    /// <summary>
+    ///     トリガ　時間（秒）
+    /// </summary>
+    internal class ParamTrigStartTime : ParamConcreteTrig
+    {
+        public override string QueryCommand { get; set; } = ":TRIG:COND{0}:SOUR?";
+        public override string SendCommand  { get; set; } = ":TRIG:COND{0}:SOUR TIME, ";
+
+        public ParamTrigStartTime(Channel ch = null) : base(ch)
+        {
+        }
+    }
+
+    internal class ParamTrigStopTime : ParamTrigStartTime
+    {
+        public override int cond { get; set; } = 1;
+
+        public ParamTrigStopTime(Channel ch = null) : base(ch)
+        {
+        }
+    }
+
+    /// <summary>
+    ///     トリガ　繰り返し
+    /// </summary>
+    internal class ParamTrigRepeat : ParamConcrete
+    {
+        public override string QueryCommand { get; set; } = ":TRIG:REP?";
+        public override string SendCommand  { get; set; } = ":TRIG:REP ";
+        public override Dictionary<string, string> ParamDictionary { get; set; } = new Dictionary<string, string>
+        {
+            ["OFF"] = Resources.Off,
+            ["ON"]  = Resources.On
+        };
+
+        public ParamTrigRepeat(Channel ch = null) : base(ch)
+        {
+        }
+    }
+
+    /// <summary>
     ///     トリガ　週間タイマー
     /// </summary>
     public class ParamCheckTrigWeek : ParamConcreteTrig
@@ -818,6 +920,16 @@ namespace SettingWindow
         public override int cond { get; set; } = 1;
 
         public ParamCheckTrigStopWeek(Channel ch = null) : base(ch)
+        {
+        }
+    }
+
+    /// <summary>
+    ///     トリガ　週間タイマーの曜日と時刻（日,月,火,水,木,金,土,時刻）
+    /// </summary>
+    public class ParamTrigSourceWeek : ParamConcrete
+    {
+        public ParamTrigSourceWeek(Channel ch = null) : base(ch)
         {
         }
     }
@@ -923,6 +1035,16 @@ namespace SettingWindow
         public ParamTrigStopDate(Channel ch = null) : base(ch)
         {
             _Param = "00:00:00";
+        }
+    }
+
+    /// <summary>
+    ///     トリガー 日時（DATE,"yyyy/MM/dd HH:mm:ss"）
+    /// </summary>
+    public class ParamTrigSourceDate : ParamConcrete
+    {
+        public ParamTrigSourceDate(Channel ch = null) : base(ch)
+        {
         }
     }
 
@@ -1039,6 +1161,101 @@ namespace SettingWindow
 
         public ParamTrigLevelPulse(Channel ch = null) : base(ch)
         {
+        }
+    }
+
+    internal class ParamTrigStopLevelPulse : ParamTrigLevelPulse
+    {
+        public override int cond { get; set; } = 1;
+
+        public ParamTrigStopLevelPulse(Channel ch = null) : base(ch)
+        {
+        }
+    }
+
+    internal class ParamTrigLevelPulseValue : ParamTrigLevelValue
+    {
+        public override string QueryCommand { get; set; } = ":TRIG:COND{0}:PUL{1}:SET?";
+        public override string SendCommand  { get; set; } = ":TRIG:COND{0}:PUL{1}:SET {2},{3},{4}";
+
+        public ParamTrigLevelPulseValue(Channel ch = null) : base(ch)
+        {
+        }
+    }
+
+    internal class ParamTrigStopLevelPulseValue : ParamTrigLevelPulseValue
+    {
+        public override int cond { get; set; } = 1;
+
+        public ParamTrigStopLevelPulseValue(Channel ch = null) : base(ch)
+        {
+        }
+    }
+
+    /// <summary>
+    ///     トリガ／アラームレベル　表示するチャンネル（アナログ／ロジック／パルス）
+    ///     画面の切り替えのみで本体へは送らない。キーの順はページ番号
+    /// </summary>
+    internal class ParamTrigSelect : ParamConcrete
+    {
+        public override Dictionary<string, string> ParamDictionary { get; set; } = new Dictionary<string, string>
+        {
+            ["ANALOG"] = Resources.Analog,
+            ["LOGIC"]  = Resources.Logic,
+            ["PULSE"]  = Resources.Pulse
+        };
+
+        public ParamTrigSelect(Channel ch = null) : base(ch)
+        {
+            _Param = "ANALOG";
+        }
+
+        public ParamTrigSelect(ParamConcrete param) : base(param)
+        {
+        }
+
+        public override string GetSendCommand()
+        {
+            return "";
+        }
+    }
+
+    /// <summary>
+    ///     ロジック／パルス入力がオフ：アナログのみ
+    /// </summary>
+    internal class ParamTrigSelectLPOff : ParamTrigSelect
+    {
+        public ParamTrigSelectLPOff(ParamConcrete param) : base(param)
+        {
+        }
+
+        public override List<string> GetParamRange(Channel ch = null)
+        {
+            return new List<string> { ParamDictionary["ANALOG"] };
+        }
+    }
+
+    internal class ParamTrigSelectLogic : ParamTrigSelect
+    {
+        public ParamTrigSelectLogic(ParamConcrete param) : base(param)
+        {
+        }
+
+        public override List<string> GetParamRange(Channel ch = null)
+        {
+            return new List<string> { ParamDictionary["ANALOG"], ParamDictionary["LOGIC"] };
+        }
+    }
+
+    internal class ParamTrigSelectPulse : ParamTrigSelect
+    {
+        public ParamTrigSelectPulse(ParamConcrete param) : base(param)
+        {
+        }
+
+        public override List<string> GetParamRange(Channel ch = null)
+        {
+            return new List<string> { ParamDictionary["ANALOG"], ParamDictionary["PULSE"] };
         }
     }
 

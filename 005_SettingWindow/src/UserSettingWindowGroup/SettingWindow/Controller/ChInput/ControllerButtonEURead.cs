@@ -80,6 +80,12 @@ namespace SettingWindow
             return true;
         }
 
+        // 測定値は読込ボタンで読む（画面を開いた時には読まない）
+        public override bool ReadCommand(Action<string, Result> func = null)
+        {
+            return true;
+        }
+
         public override void Disable(string requester)
         {
             //温度の場合のみ表示

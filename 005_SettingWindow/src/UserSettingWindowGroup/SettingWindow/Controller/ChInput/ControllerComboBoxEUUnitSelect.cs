@@ -15,7 +15,7 @@ namespace SettingWindow
         public ControllerComboBoxEUUnitSelect(System.Windows.Forms.Control control, Channel ch = null) : base(control, ch)
         {
             //親クラスとの依存関係のため、しょうがなく書く
-            this.Param = new ParamEUUnitSelect(null);
+            this.Param = new ParamEUUnitSelect();
         }
         public override bool Init()
         {

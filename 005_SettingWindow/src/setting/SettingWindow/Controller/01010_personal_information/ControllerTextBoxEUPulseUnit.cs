@@ -1,5 +1,4 @@
 using Component;
-using DevIoManager;
 using System.Windows.Forms;
 
 namespace SettingWindow

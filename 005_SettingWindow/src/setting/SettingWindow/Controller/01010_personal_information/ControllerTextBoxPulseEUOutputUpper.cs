@@ -1,5 +1,4 @@
 using Component;
-using DevIoManager;
 using System.Collections.Generic;
 using System.Windows.Forms;
 namespace SettingWindow

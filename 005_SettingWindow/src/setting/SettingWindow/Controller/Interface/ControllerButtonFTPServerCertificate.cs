@@ -1,9 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Component;
-using UtilityTool;
 using System.Windows.Forms;
-using DevIoManager;
 using ProcessingWindow;
 
 namespace SettingWindow

@@ -1,7 +1,5 @@
 using Component;
-using UtilityTool;
 using System.Windows.Forms;
-using DevIoManager;
 using ProcessingWindow;
 
 namespace SettingWindow

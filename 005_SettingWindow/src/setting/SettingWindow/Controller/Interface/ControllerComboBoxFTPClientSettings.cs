@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Component;
-using UtilityTool;
 using System.Windows.Forms;
-using DevIoManager;
 using ProcessingWindow;
 
 namespace SettingWindow

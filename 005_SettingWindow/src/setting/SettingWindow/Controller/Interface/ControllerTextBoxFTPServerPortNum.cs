@@ -1,7 +1,6 @@
 using System;
 using Component;
 using System.Windows.Forms;
-using DevIoManager;
 using ProcessingWindow;
 
 namespace SettingWindow

@@ -69,6 +69,7 @@ namespace SettingWindow
 
             var tempU = ConvTempUnit(temps[5].Trim('"'));
             GetController("UNIT", Channel)?.Param?.UpdateParamKey(tempU);
+            GetController("EXP", Channel).SetParam(str); // 小数点位置は読んだ上限値から
 
             if (result?.isRead == true) return;
 

@@ -4,13 +4,13 @@ namespace SettingWindow
 	{
 		public override Component.Limit CreateLimit(Component.Channel ch)
 		{
-			Component.Controller input = Component.ControllerManager.GetControllerManager("AMP")?.GetController("INPUT", ch);
-			Component.Controller range = Component.ControllerManager.GetControllerManager("AMP")?.GetController("RANGE", ch);
+			Component.ControllerConcrete input = Component.ControllerManager.GetControllerManager("AMP")?.GetController("INPUT", ch);
+			Component.ControllerConcrete range = Component.ControllerManager.GetControllerManager("AMP")?.GetController("RANGE", ch);
 
 			switch (input.Param._Param)
 			{
 				case "TEMP":
-					Component.Controller tunit = Component.ControllerManager.GetControllerManager("OTHER")?.GetController("TUNIT", (Component.Channel)null);
+					Component.ControllerConcrete tunit = Component.ControllerManager.GetControllerManager("OTHER")?.GetController("TUNIT", (Component.Channel)null);
 					if(tunit.Param._Param == "CELS")
 					{
 						return CreateLimitByRangeCels(range.Param._Param);
