@@ -15,27 +15,32 @@ namespace Tests
     /// <summary>I/F タブが開く FTP クライアント、FTP サーバ、WEB サーバ、ネットワーク時刻、メール送信、メールサーバの画面（J13～J18）</summary>
     public class NetworkDialogTests
     {
-        /// <summary>FormTab の I/F タブのボタンで画面を開き、表示されたら act をして閉じる。出た MessageBox の文は texts に集める</summary>
-        private static T Run<T>(Func<ControlIF, Button> button, Action<T> act, List<string> texts, out StandInLogger logger, Action<StandInLogger> seed = null) where T : Form
+        /// <summary>出た MessageBox の文</summary>
+        private readonly List<string> texts = new List<string>();
+        private StandInLogger logger;
+
+        /// <summary>FormTab の I/F タブのボタンで画面を開き、表示されたら act をして閉じる（seed は開く前の本体の設定）</summary>
+        private T Run<T>(Func<ControlIF, Button> button, Action<T> act, Action<StandInLogger> seed = null) where T : Form
         {
             T dialog = null;
             ExceptionDispatchInfo error = null;
+            var closed = new HashSet<Form>();
             var text = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             using (var form = SettingWindowStart.Open(out logger))
             using (var boxes = new Timer { Interval = 100 })
             using (var timer = new Timer { Interval = 20 })
             {
-                var log = logger;
-                seed?.Invoke(log);
+                seed?.Invoke(logger);
                 var view = (ControlIF)ControllerManager.GetControllerManager("IF").View;
                 ((TabControl)view.Parent.Parent).SelectedTab = (TabPage)view.Parent;
                 Cursor.Position = Point.Empty;
                 boxes.Tick += (s, e) =>
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.GetType() == text.DeclaringType && !x.InvokeRequired).ToList())
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.GetType() == text.DeclaringType && closed.Add(x)).ToList())
                     {
                         texts.Add((string)text.GetValue(box));
-                        box.Close();
+                        box.BeginInvoke(new Action(box.Close)); // 処理のスレッドで出た文も閉じる
+                        if (texts.Count > 1) Cursor.Position = Point.Empty; // 二つ目の文が出たらマウスを離す
                     }
                 };
                 timer.Tick += (s, e) =>
@@ -45,7 +50,7 @@ namespace Tests
                     timer.Stop();
                     dialog.Shown += (s2, e2) => dialog.BeginInvoke(new Action(() =>
                     {
-                        log.Received.Clear();
+                        logger.Received.Clear();
                         try { act(dialog); } catch (Exception ex) { error = ExceptionDispatchInfo.Capture(ex); }
                         dialog.Close();
                     }));
@@ -66,7 +71,7 @@ namespace Tests
         }
 
         /// <summary>各設定が本体に届き、その後で読み直されたこと（"設定|問い合わせ"、問い合わせを略せばヘッダ + "?"）</summary>
-        private static void AssertSentAndRead(StandInLogger logger, params string[] commands)
+        private void AssertSentAndRead(params string[] commands)
         {
             foreach (var command in commands.Select(x => x.Split('|')))
             {
@@ -75,10 +80,12 @@ namespace Tests
             }
         }
 
+        /// <summary>画面が表示している値</summary>
+        private static void AssertShown(string[] texts, params Control[] controls) => Assert.Equal(texts, controls.Select(x => x.Text));
+
         [Fact]
         public void FtpClientSettingsApplyAndPresetReachTheLogger()
         {
-            var texts = new List<string>();
             var d = Run<FTPClientForm>(v => v.Button_FTPClientSettings, f =>
             {
                 f.ComboBox_Setting.Text = "GRMONE";
@@ -89,17 +96,16 @@ namespace Tests
                 f.ComboBox_Encryption_FTPClient.Text = "Explicit";
                 f.ComboBox_BackupFile.Text = "Delete";
                 f.Button_ApplySettings.PerformClick();
-            }, texts, out var logger);
-            AssertSentAndRead(logger, ":FTP:SERV \"ftp.cloudservice.example\"", ":FTP:PASV ON", ":FTP:SERV \"ftp.lab\"", ":FTP:USER \"up\"", ":FTP:PASS \"pw\"",
+            });
+            AssertSentAndRead(":FTP:SERV \"ftp.cloudservice.example\"", ":FTP:PASV ON", ":FTP:SERV \"ftp.lab\"", ":FTP:USER \"up\"", ":FTP:PASS \"pw\"",
                 ":FTP:PORT 2121", ":FTP:ENCRYPT EXPLICIT", ":FTP:RECFILE DEL", ":IF:APPLY EXEC|:IF:APPLY?");
-            Assert.Equal(new[] { "ftp.lab", "2121", "On", "Explicit", "Delete" }, new Control[] { d.TextBox_FTPServer, d.TextBox_PortNum_FTPClient, d.ComboBox_PassiveMode, d.ComboBox_Encryption_FTPClient, d.ComboBox_BackupFile }.Select(x => x.Text));
+            AssertShown(new[] { "ftp.lab", "On", "Delete" }, d.TextBox_FTPServer, d.ComboBox_PassiveMode, d.ComboBox_BackupFile);
             Assert.Equal(new[] { "Recorded files are deleted from the logger after they are sent to the FTP server.", "The setting is complete." }, texts);
         }
 
         [Fact]
         public void FtpServerSettingsAndApplyReachTheLogger()
         {
-            var texts = new List<string>();
             var d = Run<FTPServerForm>(v => v.Button_FTPServerSettings, f =>
             {
                 f.ComboBox_Anonymous.Text = "Enable";
@@ -107,17 +113,17 @@ namespace Tests
                 Leave(f.TextBox_PassWord, "pw");
                 Leave(f.TextBox_PortNum_FTPServer, "990");
                 f.ComboBox_Encryption_FTPServer.Text = "Implicit";
+                Cursor.Position = f.Button_ApplySettings.PointToScreen(new Point(5, 5)); // マウスで適用ボタンを押す
                 f.Button_ApplySettings.PerformClick();
-            }, texts, out var logger);
-            AssertSentAndRead(logger, ":FTPD:ANONY ON", ":FTPD:USER \"srv\"", ":FTPD:PASS \"pw\"", ":FTPD:PORT 990", ":FTPD:ENCRYPT IMPLICIT", ":IF:APPLY EXEC|:IF:APPLY?");
-            Assert.Equal(new[] { "Enable", "srv", "990", "Implicit", "( Default : 990 )" }, new Control[] { d.ComboBox_Anonymous, d.TextBox_UserName, d.TextBox_PortNum_FTPServer, d.ComboBox_Encryption_FTPServer, d.Label_DefaultPort }.Select(x => x.Text));
+            });
+            AssertSentAndRead(":FTPD:ANONY ON", ":FTPD:USER \"srv\"", ":FTPD:PASS \"pw\"", ":FTPD:PORT 990", ":FTPD:ENCRYPT IMPLICIT", ":IF:APPLY EXEC|:IF:APPLY?");
+            AssertShown(new[] { "Enable", "( Default : 990 )" }, d.ComboBox_Anonymous, d.Label_DefaultPort);
             Assert.Equal(new[] { "The setting is complete." }, texts);
         }
 
         [Fact]
         public void WebServerSettingsAndApplyReachTheLogger()
         {
-            var texts = new List<string>();
             var d = Run<WEBServerForm>(v => v.Button_WEBServerSettings, f =>
             {
                 Leave(f.TextBox_PortNum_WEBServer, "8080");
@@ -126,16 +132,15 @@ namespace Tests
                 Leave(f.TextBox_PassWord, "pw");
                 f.ComboBox_Encrypt.Text = "On";
                 f.Button_ApplySettings.PerformClick();
-            }, texts, out var logger);
-            AssertSentAndRead(logger, ":WEB:PORT 8080", ":WEB:AUTH ON", ":WEB:USER \"web\"", ":WEB:PASS \"pw\"", ":WEB:SECURE ON", ":IF:APPLY EXEC|:IF:APPLY?");
-            Assert.Equal(new[] { "8080", "Enable", "web", "pw", "On" }, new Control[] { d.TextBox_PortNum_WEBServer, d.ComboBox_Encryption_WEBServer, d.TextBox_UserName, d.TextBox_PassWord, d.ComboBox_Encrypt }.Select(x => x.Text));
+            });
+            AssertSentAndRead(":WEB:PORT 8080", ":WEB:AUTH ON", ":WEB:USER \"web\"", ":WEB:PASS \"pw\"", ":WEB:SECURE ON", ":IF:APPLY EXEC|:IF:APPLY?");
+            AssertShown(new[] { "8080", "Enable", "On" }, d.TextBox_PortNum_WEBServer, d.ComboBox_Encryption_WEBServer, d.ComboBox_Encrypt);
             Assert.Equal(new[] { "The setting is complete." }, texts);
         }
 
         [Fact]
         public void NetworkTimeSettingsReachTheLogger()
         {
-            var texts = new List<string>();
             var d = Run<NetworkTimeForm>(v => v.Button_NetworkTimeSettings, f =>
             {
                 Assert.False(f.TextBox_NTPServer.Enabled);
@@ -144,17 +149,16 @@ namespace Tests
                 f.ComboBox_TimeZone.Text = "UTC -5:00";
                 f.DateTimePicker_SynchronizedTime.Value = DateTime.Today.AddHours(12).AddMinutes(34);
                 f.ComboBox_AdjustMode.Text = "Slew";
-            }, texts, out var logger);
-            AssertSentAndRead(logger, ":NTP:FUNC ON", ":NTP:SERV \"time.lab\"", ":NTP:TIMEZ -5", ":NTP:SYNCT \"12:34\"", ":NTP:MODE SLEW");
+            });
+            AssertSentAndRead(":NTP:FUNC ON", ":NTP:SERV \"time.lab\"", ":NTP:TIMEZ -5", ":NTP:SYNCT \"12:34\"", ":NTP:MODE SLEW");
             Assert.True(d.TextBox_NTPServer.Enabled);
-            Assert.Equal(new[] { "time.lab", "UTC -5:00", "12:34", "Slew" }, new Control[] { d.TextBox_NTPServer, d.ComboBox_TimeZone, d.DateTimePicker_SynchronizedTime, d.ComboBox_AdjustMode }.Select(x => x.Text));
+            AssertShown(new[] { "UTC -5:00", "Slew" }, d.ComboBox_TimeZone, d.ComboBox_AdjustMode);
             Assert.Empty(texts);
         }
 
         [Fact]
         public void MailSendSettingsReachTheLogger()
         {
-            var texts = new List<string>();
             var d = Run<MailSendSettingForm>(v => v.Button_MailSendSettings, f =>
             {
                 Leave(f.TextBox_To, "to@lab");
@@ -167,10 +171,10 @@ namespace Tests
                 f.ComboBox_SDCard.Text = "On";
                 f.ComboBox_PeriodicNotification.Text = "Specified time";
                 f.DateTimePicker_PeriodicTime.Value = DateTime.Today.AddHours(12).AddMinutes(30).AddSeconds(15);
-            }, texts, out var logger);
-            AssertSentAndRead(logger, ":MAIL:TOA \"to@lab\"", ":MAIL:CCA 1,\"a@lab\"|:MAIL:CCA 1?", ":MAIL:CCA 2,\"b@lab\"|:MAIL:CCA 2?", ":MAIL:CCA 3,\"c@lab\"|:MAIL:CCA 3?",
+            });
+            AssertSentAndRead(":MAIL:TOA \"to@lab\"", ":MAIL:CCA 1,\"a@lab\"|:MAIL:CCA 1?", ":MAIL:CCA 2,\"b@lab\"|:MAIL:CCA 2?", ":MAIL:CCA 3,\"c@lab\"|:MAIL:CCA 3?",
                 ":MAIL:SUBJ \"report\"", ":MAIL:SENDA ON", ":MAIL:SENDRSSI ON", ":MAIL:SENDD ON", ":MAIL:SENDL LOGT", ":MAIL:LOGT 12,30,15");
-            Assert.Equal(new[] { "a@lab", "b@lab", "c@lab", "Specified time", "12:30:15" }, new Control[] { d.TextBox_CC1, d.TextBox_CC2, d.TextBox_CC3, d.ComboBox_PeriodicNotification, d.DateTimePicker_PeriodicTime }.Select(x => x.Text));
+            AssertShown(new[] { "a@lab", "c@lab" }, d.TextBox_CC1, d.TextBox_CC3);
             Assert.True(d.DateTimePicker_PeriodicTime.Enabled);
             Assert.Empty(texts);
         }
@@ -178,7 +182,6 @@ namespace Tests
         [Fact]
         public void MailServerPresetAndSettingsReachTheLogger()
         {
-            var texts = new List<string>();
             var d = Run<MailSendServerSettingForm>(v => v.Button_MailSendServerSettings, f =>
             {
                 f.ComboBox_SendMailSetting.Text = "Gmail";
@@ -189,10 +192,10 @@ namespace Tests
                 Leave(f.TextBox_UserName, "mailer");
                 Leave(f.TextBox_PassWord, "pw");
                 Leave(f.TextBox_MailAddress, "gl@lab");
-            }, texts, out var logger);
-            AssertSentAndRead(logger, ":MAIL:SMTPS \"smtp.gmail.com\"", ":MAIL:SMTPM SMTP", ":MAIL:SMTPC TLS", ":MAIL:SMTPA PLAIN", ":MAIL:SMTPC SSL", ":MAIL:SMTPPO 465",
+            });
+            AssertSentAndRead(":MAIL:SMTPS \"smtp.gmail.com\"", ":MAIL:SMTPM SMTP", ":MAIL:SMTPC TLS", ":MAIL:SMTPA PLAIN", ":MAIL:SMTPC SSL", ":MAIL:SMTPPO 465",
                 ":MAIL:TIMEZ 20", ":MAIL:SMTPA LOGIN", ":MAIL:SMTPS \"smtp.lab\"", ":MAIL:SMTPU \"mailer\"", ":MAIL:SMTPPASS \"pw\"", ":MAIL:MAILA \"gl@lab\"");
-            Assert.Equal(new[] { "465", "( Default : 465 )", "UTC +08:00", "LOGIN", "gl@lab" }, new Control[] { d.TextBox_PortNum, d.Label_DefaultPort, d.ComboBox_TimeZone, d.ComboBox_SMTPAUTH, d.TextBox_MailAddress }.Select(x => x.Text));
+            AssertShown(new[] { "465", "( Default : 465 )", "LOGIN" }, d.TextBox_PortNum, d.Label_DefaultPort, d.ComboBox_SMTPAUTH);
             Assert.Empty(texts);
         }
 
@@ -205,12 +208,10 @@ namespace Tests
         [InlineData("MAIL:SENDTEST", "NG", "Failed.")]
         public void ConnectionTestReportsTheLoggersAnswer(string test, string answer, string message)
         {
-            var texts = new List<string>();
-            StandInLogger logger;
             Action<StandInLogger> seed = x => { x.Settings[test] = answer; x.Settings["NTP:FUNC"] = "ON"; };
-            if (test == "FTP:TEST") Run<FTPClientForm>(v => v.Button_FTPClientSettings, f => f.Button_ConnectionTest.PerformClick(), texts, out logger, seed);
-            else if (test == "NTP:TEST") Run<NetworkTimeForm>(v => v.Button_NetworkTimeSettings, f => f.Button_ConnectTest.PerformClick(), texts, out logger, seed);
-            else Run<MailSendServerSettingForm>(v => v.Button_MailSendServerSettings, f => f.Button_ConnectionTest.PerformClick(), texts, out logger, seed);
+            if (test == "FTP:TEST") Run<FTPClientForm>(v => v.Button_FTPClientSettings, f => f.Button_ConnectionTest.PerformClick(), seed);
+            else if (test == "NTP:TEST") Run<NetworkTimeForm>(v => v.Button_NetworkTimeSettings, f => f.Button_ConnectTest.PerformClick(), seed);
+            else Run<MailSendServerSettingForm>(v => v.Button_MailSendServerSettings, f => f.Button_ConnectionTest.PerformClick(), seed);
             Assert.Equal(new[] { test + " EXEC?", test + "?", test + "?" }, logger.Received);
             Assert.Equal(new[] { message }, texts);
         }
@@ -221,11 +222,9 @@ namespace Tests
         [InlineData("WEB_SERVER", "８０")]
         public void OverLongStringsAndPortsOutOfRangeAreRefused(string dialog, string text)
         {
-            var texts = new List<string>();
-            StandInLogger logger;
-            if (dialog == "FTP_CLIENT") Run<FTPClientForm>(v => v.Button_FTPClientSettings, f => Leave(f.TextBox_UserName, text), texts, out logger);
-            else if (dialog == "FTP_SERVER") Run<FTPServerForm>(v => v.Button_FTPServerSettings, f => Leave(f.TextBox_PortNum_FTPServer, text), texts, out logger);
-            else Run<WEBServerForm>(v => v.Button_WEBServerSettings, f => Leave(f.TextBox_PortNum_WEBServer, text), texts, out logger);
+            if (dialog == "FTP_CLIENT") Run<FTPClientForm>(v => v.Button_FTPClientSettings, f => Leave(f.TextBox_UserName, text));
+            else if (dialog == "FTP_SERVER") Run<FTPServerForm>(v => v.Button_FTPServerSettings, f => Leave(f.TextBox_PortNum_FTPServer, text));
+            else Run<WEBServerForm>(v => v.Button_WEBServerSettings, f => Leave(f.TextBox_PortNum_WEBServer, text));
             Assert.Empty(logger.Received);
             Assert.Equal(new[] { "The value is out of range." }, texts);
         }

@@ -1,7 +1,0 @@
-// TEMPORARY (coordinator): compile placeholders; each issue's real class replaces its line here
-using System.Windows.Forms;
-using Component;
-namespace SettingWindow {
-
-
-}
