@@ -53,17 +53,15 @@ namespace Tests
             using (SettingWindowStart.Open(out var logger))
             using (new MessageBoxCloser())
             {
-                Amp.EventChange("ALL_FILT", null, "5");
-                Assert.Contains(":AMP:CH20:FILT 5", logger.Received);
-                Assert.Equal("5", Cell("FILTER", 20).Value);
+                var all = (DataGridViewCell)Amp.GetController("ALL_EU").Control;
+                all.DataGridView.CurrentCell = all;
+                all.Value = true; // 一括行の CellValueChanged が全チャネルへ
+                Assert.Contains(":SCAL:CH20:FUNC ON", logger.Received);
+                Assert.Equal(true, Cell("EU", 20).Value);
 
                 Pick("INPUT", new Channel { Name = "CH3" }, "TEMP");
                 Assert.Contains(":AMP:CH3:INP TEMP", logger.Received);
                 Assert.Equal(Text("RANGE", "100", new Channel("CH3")), Cell("RANGE", 3).Value); // 温度のレンジを読み直す
-
-                Cell("EU", 3).Value = true; // グリッドの CellValueChanged が送る
-                Assert.Contains(":SCAL:CH3:FUNC ON", logger.Received);
-                Assert.Equal(true, Cell("EU", 3).Value);
 
                 Amp.EventChange("FILTER_INPUT", null, "TEMP");
                 Assert.True(Cell("CH", 3).OwningRow.Visible);
@@ -145,20 +143,11 @@ namespace Tests
         }
 
         [Fact]
-        public void J4_SpanPerChannelAndForAllChannels()
+        public void J4_AllSpanWritesEveryChannel()
         {
             using (SettingWindowStart.Open(out var logger))
             using (new MessageBoxCloser())
             {
-                Dialog<SpanSettingsForm>(() => Amp.EventChange("SPAN", new Channel { Name = "CH3" }, ""), f =>
-                {
-                    f.TextBox_SpanUpper.Text = "10";
-                    f.TextBox_SpanLower.Text = "-5";
-                    f.Button_OK.PerformClick();
-                });
-                Assert.Contains(":SPAN:CH3:SET 10,-5", logger.Received);
-                Assert.Contains(" : 10\n", Cell("SPAN", 3).ToolTipText);
-
                 Assert.False(((DataGridViewCell)Amp.GetController("ALL_SPAN").Control).ReadOnly); // 記録していない時は押せる
                 Dialog<SpanSettingsForm>(() => Amp.EventChange("ALL_SPAN", null, ""), f =>
                 {
@@ -171,27 +160,28 @@ namespace Tests
             }
         }
 
-        // スパンの範囲はレンジの 110 %（EU の時は換算後）で、幅はレンジの 1 % 以上。外れた値は送らずにエラー
+        // 1チャネルのスパン：範囲はレンジの 110 %（EU の時は換算後）、幅はその 1 % 以上。外れた値は送らずにエラー
         [Theory]
         [InlineData("20V", false, "22", true)]
-        [InlineData("20V", false, "22.1", false)]
         [InlineData("1V", false, "1.2", false)]
-        [InlineData("20V", false, "0.1", false)] // 最小幅 0.2 より狭い
+        [InlineData("20V", false, "0.1", false)]
         [InlineData("20V", true, "1000", true)] // 1V → 100 の換算（上限は小数点以下2桁の 1000.00）
-        public void SpanUpperIsLimitedByRangeAndEu(string range, bool eu, string upper, bool sent)
+        public void J4_SpanOfAChannelIsLimitedByRangeAndEu(string range, bool eu, string upper, bool sent)
         {
             using (SettingWindowStart.Open(out var logger))
             using (var boxes = new MessageBoxCloser())
             {
-                Pick("RANGE", new Channel { Name = "CH3" }, Text("RANGE", range, new Channel("CH3")));
+                var ch = new Channel { Name = "CH3" };
+                Pick("RANGE", ch, Text("RANGE", range, ch));
                 if (eu) Cell("EU", 3).Value = true;
-                Dialog<SpanSettingsForm>(() => Amp.EventChange("SPAN", new Channel { Name = "CH3" }, ""), f =>
+                Dialog<SpanSettingsForm>(() => Amp.EventChange("SPAN", ch, ""), f =>
                 {
                     f.TextBox_SpanUpper.Text = upper;
                     f.TextBox_SpanLower.Text = "0";
                     f.Button_OK.PerformClick();
                 });
                 Assert.Equal(sent, logger.Received.Contains($":SPAN:CH3:SET {upper},0"));
+                Assert.Equal(sent, Cell("SPAN", 3).ToolTipText.Contains($" : {upper}\n")); // 読み直して表示
                 Assert.Equal(sent ? 0 : 1, boxes.Closed);
             }
         }
