@@ -5,6 +5,8 @@ using FileControlWindow;
 using SettingWindow;
 using Xunit;
 
+using static Tests.SettingWindowStart;
+
 namespace Tests
 {
     /// <summary>DATA タブ（J6）：FormTab の中の ControlData を、ユーザーの操作どおりに動かす</summary>
@@ -19,13 +21,6 @@ namespace Tests
             ((TabControl)data.Parent.Parent).SelectedTab = (TabPage)data.Parent;
             logger.Received.Clear();
             return form;
-        }
-
-        /// <summary>設定が本体に届き、読み直されたこと</summary>
-        private static void AssertSentAndRead(DevIo.StandInLogger logger, string send)
-        {
-            Assert.Contains(send, logger.Received);
-            Assert.Contains(send.Substring(0, send.IndexOf(' ')) + "?", logger.Received.SkipWhile(x => x != send));
         }
 
         [Fact]

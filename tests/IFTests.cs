@@ -8,6 +8,8 @@ using Component;
 using SettingWindow;
 using Xunit;
 
+using static Tests.SettingWindowStart;
+
 namespace Tests
 {
     /// <summary>I/F タブの LAN・TCP/IP（J10）と Bluetooth（J12）：FormTab の中の ControlIF を、ユーザーの操作どおりに動かす</summary>
@@ -25,20 +27,6 @@ namespace Tests
             return form;
         }
 
-        /// <summary>入力欄を離れる（Leave を、フォーカスが移る時と同じく起こす）</summary>
-        private static void Leave(Control box, string text)
-        {
-            box.Text = text;
-            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>設定が本体に届き、読み直されたこと</summary>
-        private static void AssertSentAndRead(DevIo.StandInLogger logger, string send)
-        {
-            Assert.Contains(send, logger.Received);
-            Assert.Contains(send.Substring(0, send.IndexOf(' ')) + "?", logger.Received.SkipWhile(x => x != send));
-        }
-
         /// <summary>起動が渡したつなぎ直しの関数を、呼ばれた数を数えるように包む</summary>
         private static Func<int> Reconnects(ControllerManager manager)
         {
@@ -49,28 +37,10 @@ namespace Tests
             return () => count;
         }
 
-        /// <summary>このスレッドで開いた MessageBox の文を集めて閉じる（Mono の MessageBoxForm）</summary>
-        private static Timer Boxes(List<string> texts)
-        {
-            var text = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.GetType() == text.DeclaringType && !x.InvokeRequired).ToList())
-                {
-                    texts.Add((string)text.GetValue(box));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
         public void TabSettingsReachTheLoggerAndAreReadBack()
         {
-            var texts = new List<string>();
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open(out var logger, out var view, out var manager))
             {
                 var reconnects = Reconnects(manager);
@@ -93,7 +63,7 @@ namespace Tests
 
                 view.ComboBox_USBID.Text = "3";
                 AssertSentAndRead(logger, ":IF:ID 3");
-                Assert.Equal(new[] { "The USB setting was changed. Return to the connection window." }, texts); // USB でつないでいるので接続に戻る
+                Assert.Equal(new[] { "The USB setting was changed. Return to the connection window." }, boxes.Texts); // USB でつないでいるので接続に戻る
                 Assert.True(form.IsDisposed);
             }
         }
@@ -103,8 +73,7 @@ namespace Tests
         [InlineData("NG", "The setting failed.")]
         public void LeavingAnAddressByApplyAppliesAndReportsTheLoggersAnswer(string answer, string message)
         {
-            var texts = new List<string>();
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open(out var logger, out var view, out var manager))
             {
                 logger.Settings["IF:APPLY"] = answer;
@@ -114,7 +83,7 @@ namespace Tests
                 Cursor.Position = Point.Empty;
                 Assert.Equal(new[] { ":IF:IP 192,168,10,1", ":IF:IP?", ":IF:APPLY EXEC", ":IF:APPLY?", ":IF:APPLY?" }, logger.Received.Take(5));
                 Assert.Equal("10", view.TextBox_IPAdd3.Text);
-                Assert.Equal(new[] { message }, texts);
+                Assert.Equal(new[] { message }, boxes.Texts);
                 Assert.Equal(answer == "OK" ? 2 : 1, reconnects());
                 Assert.Equal(answer == "OK", logger.Received.Contains("*SAV"));
             }
@@ -125,13 +94,12 @@ namespace Tests
         [InlineData("")]
         public void AddressPartAboveRangeOrEmptyIsRefused(string part)
         {
-            var texts = new List<string>();
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open(out var logger, out var view, out _))
             {
                 Leave(view.TextBox_IPAdd4, part);
                 view.Button_ApplySettings.PerformClick();
-                Assert.Equal(new[] { "The value is out of range.", "The setting could not be made." }, texts);
+                Assert.Equal(new[] { "The value is out of range.", "The setting could not be made." }, boxes.Texts);
                 Assert.Empty(logger.Received);
             }
         }
@@ -139,7 +107,6 @@ namespace Tests
         [Fact]
         public void DetailedSettingsReachTheLoggerAndApply()
         {
-            var texts = new List<string>();
             string[] shown = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -156,7 +123,7 @@ namespace Tests
                 shown = new Control[] { tcpip.TextBox_SubnetMask4, tcpip.TextBox_Gateway1, tcpip.TextBox_DNSAddress4, tcpip.TextBox_PortNumber, tcpip.ComboBox_KeepAlive }.Select(x => x.Text).ToArray();
                 tcpip.Close();
             };
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open(out var logger, out var view, out _))
             {
                 timer.Start();
@@ -166,15 +133,14 @@ namespace Tests
                     AssertSentAndRead(logger, send);
                 Assert.Equal(new[] { ":IF:APPLY EXEC", ":IF:APPLY?", ":IF:APPLY?" }, logger.Received.SkipWhile(x => x != ":IF:APPLY EXEC").Take(3));
                 Assert.Equal(new[] { "128", "192", "8", "8024", "1 min" }, shown);
-                Assert.Equal(new[] { "The setting is complete." }, texts);
+                Assert.Equal(new[] { "The setting is complete." }, boxes.Texts);
             }
         }
 
         [Fact]
         public void BluetoothPairingReleaseAndKeepAliveReachTheLogger()
         {
-            var texts = new List<string>();
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open(out var logger, out var view, out var manager))
             {
                 logger.Settings["INFO:OPT"] = "BT"; // Bluetooth の付いた本体
@@ -188,7 +154,7 @@ namespace Tests
                 view.Button_Pairing_Release.PerformClick();
                 Assert.Contains(":BT:PAIRING:RELEA?", logger.Received);
                 Assert.True(view.Button_Pairing_Exec.Visible);
-                Assert.Equal(new[] { "The setting is complete.", "The setting is complete." }, texts);
+                Assert.Equal(new[] { "The setting is complete.", "The setting is complete." }, boxes.Texts);
 
                 view.ComboBox_KeepAlive.Text = "10 min";
                 AssertSentAndRead(logger, ":IF:KEEPA 10M");

@@ -10,6 +10,8 @@ using DevIo;
 using SettingWindow;
 using Xunit;
 
+using static Tests.SettingWindowStart;
+
 namespace Tests
 {
     /// <summary>I/F タブが開く FTP クライアント、FTP サーバ、WEB サーバ、ネットワーク時刻、メール送信、メールサーバの画面（J13～J18）</summary>
@@ -61,13 +63,6 @@ namespace Tests
             }
             error?.Throw();
             return dialog;
-        }
-
-        /// <summary>入力欄を離れる（Leave を、フォーカスが移る時と同じく起こす）</summary>
-        private static void Leave(Control box, string text)
-        {
-            box.Text = text;
-            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
 
         /// <summary>各設定が本体に届き、その後で読み直されたこと（"設定|問い合わせ"、問い合わせを略せばヘッダ + "?"）</summary>

@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using _DevIoManager;
 using Component;
 using DevIo;
@@ -23,6 +27,20 @@ namespace Tests
                 .Build(top.Logger);
             form.Show();
             return form;
+        }
+
+        /// <summary>入力欄を離れる（Leave を、フォーカスが移る時と同じく起こす）</summary>
+        public static void Leave(Control box, string text)
+        {
+            box.Text = text;
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>設定が本体に届き、読み直されたこと</summary>
+        public static void AssertSentAndRead(StandInLogger logger, params string[] sends)
+        {
+            foreach (var send in sends)
+                Xunit.Assert.Contains(send.Substring(0, send.IndexOf(' ')) + "?", logger.Received.SkipWhile(x => x != send));
         }
     }
 }

@@ -9,6 +9,8 @@ using ProcessingWindow;
 using SettingWindow;
 using Xunit;
 
+using static Tests.SettingWindowStart;
+
 namespace Tests
 {
     /// <summary>I/F タブの WLAN（J11）：モードと再起動、詳細設定（WLANSettings）、SSID 検索、WPS を、ユーザーの操作どおりに動かす</summary>
@@ -43,42 +45,10 @@ namespace Tests
             return timer;
         }
 
-        /// <summary>このスレッドで開いた MessageBox の文を集め、OK で閉じる（Mono の MessageBoxForm）</summary>
-        private static Timer Boxes(List<string> texts)
-        {
-            var text = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(x => x.GetType() == text.DeclaringType && !x.InvokeRequired).ToList())
-                {
-                    texts.Add((string)text.GetValue(box));
-                    box.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>入力欄を離れる（Leave を、フォーカスが移る時と同じく起こす）</summary>
-        private static void Leave(Control box, string text)
-        {
-            box.Text = text;
-            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>設定が本体に届き、読み直されたこと</summary>
-        private static void AssertSentAndRead(DevIo.StandInLogger logger, params string[] sends)
-        {
-            foreach (var send in sends)
-                Assert.Contains(send.Substring(0, send.IndexOf(' ')) + "?", logger.Received.SkipWhile(x => x != send));
-        }
-
         [Fact]
         public void ModeChangeRestartsTheWLANAndTheAccessPointAddressReachesTheLogger()
         {
-            var texts = new List<string>();
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open("OFF", out var logger, out var view))
             {
                 logger.Received.Clear();
@@ -96,16 +66,15 @@ namespace Tests
                 AssertSentAndRead(logger, ":IF:KEEPA 1M");
                 view.Button_APApplySettings.PerformClick();
                 Assert.Equal(new[] { ":WLAN:APPLY EXEC", ":WLAN:APPLY?", ":WLAN:APPLY?" }, logger.Received.SkipWhile(x => x != ":WLAN:APPLY EXEC").Take(3));
-                Assert.Equal(new[] { "The WLAN will be restarted to change the mode. Continue?", "The setting is complete." }, texts);
+                Assert.Equal(new[] { "The WLAN will be restarted to change the mode. Continue?", "The setting is complete." }, boxes.Texts);
             }
         }
 
         [Fact]
         public void AccessPointSettingsReachTheLoggerAndApplyRestarts()
         {
-            var texts = new List<string>();
             string[] shown = null;
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open("AP", out var logger, out var view))
             using (When<WLANSettings>(w => w.ManagerWLAN != null, w =>
             {
@@ -125,16 +94,15 @@ namespace Tests
                 AssertSentAndRead(logger, ":WLAN:SSID \"LOGGER-AP\"", ":WLAN:ENCRYPT WPA", ":WLAN:PASS \"secret123\"", ":WLAN:CHANNEL 6", ":WLAN:STEALTH ON", ":WLAN:NMODE OFF");
                 Assert.Equal(new[] { ":WLAN:APPLY EXEC", ":WLAN:APPLY?", ":WLAN:RESTART EXEC?", ":WLAN:RESTART?", ":WLAN:RESTART?" }, logger.Received.SkipWhile(x => x != ":WLAN:APPLY EXEC").Take(5));
                 Assert.Equal(new[] { "LOGGER-AP", "WPA", "secret123", "6", "On", "Off" }, shown);
-                Assert.Equal(new[] { "The settings have been applied." }, texts);
+                Assert.Equal(new[] { "The settings have been applied." }, boxes.Texts);
             }
         }
 
         [Fact]
         public void SSIDSearchListsTheNetworksAndSelectingOneFillsTheSSID()
         {
-            var texts = new List<string>();
             string[] found = null, shown = null;
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open("STATION", out var logger, out var view))
             using (When<WLANSSIDSearchForm>(f => f.DataGridView_SSID.Rows.Count > 0, f =>
             {
@@ -153,7 +121,7 @@ namespace Tests
                 Assert.Equal(new[] { "OFFICE-AP 🔒****", "GUEST    **", "LAB 🔒***" }, found);
                 Assert.Equal(new[] { "LAB", "WEP" }, shown);
                 AssertSentAndRead(logger, ":WLAN:SSID \"LAB\"", ":WLAN:ENCRYPT WEP");
-                Assert.Empty(texts);
+                Assert.Empty(boxes.Texts);
             }
         }
 
@@ -162,9 +130,8 @@ namespace Tests
         [InlineData("EXEC", true, "The setting was aborted.")]
         public void WPSWaitsForTheLoggerAndCanBeAborted(string status, bool abort, string message)
         {
-            var texts = new List<string>();
             var waited = false;
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open("STATION", out var logger, out var view))
             using (When<WPSExecForm>(f => true, f =>
             {
@@ -183,18 +150,17 @@ namespace Tests
                 Assert.True(waited);
                 Assert.Equal(new[] { ":WLAN:WPS EXEC", ":WLAN:WPS?" }, logger.Received.Take(2));
                 Assert.Equal(abort ? ":WLAN:WPS:ABORT EXEC" : ":WLAN:APPLY EXEC", logger.Received.Last(x => x.Contains("EXEC")));
-                Assert.Equal(new[] { message }, texts);
+                Assert.Equal(new[] { message }, boxes.Texts);
             }
         }
 
         [Theory]
         [InlineData("OFF", "SSIDInput", "", "Enter the SSID.")]
-        [InlineData("WEP", "WEPKey", "abcdef", "The WEP key must be 5 or 13 characters.")]
-        [InlineData("WPA", "Password", "short", "The password must be 8 to 63 characters.")]
+        [InlineData("WEP", "WEPKey", "abcdef", "The WEP key must be 5 or 13 characters, or 10 or 26 hexadecimal digits.")]
+        [InlineData("WPA", "Password", "short", "The password must be 8 to 64 characters.")]
         public void EmptySSIDAndKeysOfTheWrongLengthAreRefused(string encryption, string box, string text, string message)
         {
-            var texts = new List<string>();
-            using (Boxes(texts))
+            using (var boxes = new MessageBoxCloser())
             using (var form = Open("STATION", out var logger, out var view))
             using (When<WLANSettings>(w => w.ManagerWLAN != null, w =>
             {
@@ -205,7 +171,7 @@ namespace Tests
             {
                 logger.Settings["WLAN:ENCRYPT"] = encryption;
                 view.Button_WLANDitailed.PerformClick();
-                Assert.Equal(new[] { message }, texts);
+                Assert.Equal(new[] { message }, boxes.Texts);
                 Assert.Empty(logger.Received);
             }
         }
