@@ -142,21 +142,27 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void J4_AllSpanWritesEveryChannel()
+        // 一括のスパン：全チャネルへ。上限が下限より小さい、または空の時は、1チャネルの時と同じく何も送らない
+        [Theory]
+        [InlineData("8", "-8", true)]
+        [InlineData("-5", "5", false)]
+        [InlineData("", "5", false)]
+        public void J4_AllSpanWritesEveryChannel(string upper, string lower, bool sent)
         {
             using (SettingWindowStart.Open(out var logger))
-            using (new MessageBoxCloser())
+            using (var boxes = new MessageBoxCloser())
             {
                 Assert.False(((DataGridViewCell)Amp.GetController("ALL_SPAN").Control).ReadOnly); // 記録していない時は押せる
                 Dialog<SpanSettingsForm>(() => Amp.EventChange("ALL_SPAN", null, ""), f =>
                 {
-                    f.TextBox_SpanUpper.Text = "8";
-                    f.TextBox_SpanLower.Text = "-8";
+                    f.TextBox_SpanUpper.Text = upper;
+                    f.TextBox_SpanLower.Text = lower;
                     f.Button_OK.PerformClick();
                 });
-                Assert.Contains(":SPAN:CH1:SET 8,-8", logger.Received);
-                Assert.Contains(":SPAN:CH20:SET 8,-8", logger.Received);
+                Assert.Equal(sent, logger.Received.Contains($":SPAN:CH1:SET {upper},{lower}"));
+                Assert.Equal(sent, logger.Received.Contains($":SPAN:CH20:SET {upper},{lower}"));
+                Assert.Equal(sent, logger.Received.Any(x => x.StartsWith(":SPAN:") && !x.EndsWith("?")));
+                if (upper != "") Assert.Equal(sent ? 0 : 1, boxes.Closed); // 上限と下限の比較はエラーを出す
             }
         }
 

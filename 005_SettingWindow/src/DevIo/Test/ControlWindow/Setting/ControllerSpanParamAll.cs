@@ -19,12 +19,9 @@ namespace SettingWindow
 			}
 		}
 
-		public override bool EventChange(string code, Channel ch = null, string str = "")
+		// 入力の確認と UpdateParam は基底の EventChange で済ませる
+		public override bool EventSendCommand(string code)
 		{
-			if (SkipEvent) { return true; }
-
-			UpdateParam();
-
 			//Set All Rows
 			if (SetAllRowsTask())
 			{
