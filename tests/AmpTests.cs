@@ -62,6 +62,7 @@ namespace Tests
                 Pick("INPUT", new Channel { Name = "CH3" }, "TEMP");
                 Assert.Contains(":AMP:CH3:INP TEMP", logger.Received);
                 Assert.Equal(Text("RANGE", "100", new Channel("CH3")), Cell("RANGE", 3).Value); // 温度のレンジを読み直す
+                Assert.Equal("°C", Cell("UNIT", 3).Value); // 単位は :SCAL:CH3:SET? の3番目（本体の度記号）から
 
                 Amp.EventChange("FILTER_INPUT", null, "TEMP");
                 Assert.True(Cell("CH", 3).OwningRow.Visible);
@@ -114,7 +115,7 @@ namespace Tests
                     f.Button_OK.PerformClick();
                 });
                 Assert.Contains(":SCAL:CH3:VAL?", logger.Received);
-                Assert.Contains(":SCAL:CH3:SET 25.0,25.0,26.5,26.5,\"V\"", logger.Received);
+                Assert.Contains(":SCAL:CH3:SET 25.0,25.0,26.5,26.5,\"°C\"", logger.Received); // 温度の入力の単位のまま
                 Assert.Contains(" : 26.5", Cell("EUSET", 3).ToolTipText);
             }
         }

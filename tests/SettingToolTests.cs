@@ -108,5 +108,24 @@ namespace Tests
             Assert.True(demo.isDisConnect);
             Assert.True(demo.IsDisposed);
         }
+
+        // 短くした単位の列（Unit2 から NC）も、開き直すと保存したとおりに読める
+        [Fact]
+        public void DemoFormReadsBackAShorterUnitList()
+        {
+            var io = new DevIo.DevIo();
+            var demo = Open(io);
+            Find<ComboBox>(demo, "comboBox_Unit2").SelectedItem = "NC";
+            using (new MessageBoxCloser())
+            {
+                Find<Button>(demo, "button_Save").PerformClick();
+            }
+            demo.Close();
+            Assert.Contains(":DEMO:AMP M", io.Logger.Received);
+
+            demo = Open(io);
+            Assert.Equal(new[] { "M", "NC" }, new[] { "comboBox_Unit1", "comboBox_Unit2" }.Select(x => Find<ComboBox>(demo, x).SelectedItem));
+            demo.Close();
+        }
     }
 }

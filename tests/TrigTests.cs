@@ -90,7 +90,11 @@ namespace Tests
                 level.EventChange("UPPER", ch, "3.5");
             });
             Assert.Equal("WIND,IN,3.5,-1.000", logger.Settings["TRIG:COND0:CH2:SET"]);
-            InLevelForm(trig, "ALMLEVEL", level => level.EventChange("OUTP", ch, "3"));
+            InLevelForm(trig, "ALMLEVEL", level =>
+            {
+                Assert.Equal("V", Ctl<DataGridViewCell>(level, "UNIT", ch).Value); // 単位は AMP タブの単位から
+                level.EventChange("OUTP", ch, "3");
+            });
             Assert.Equal("3", logger.Settings["ALAR:CH2:OUTP"]);
         });
 

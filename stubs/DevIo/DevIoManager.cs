@@ -34,7 +34,7 @@ namespace _DevIoManager
             DevIo = devIo ?? new DevIo.DevIo();
         }
 
-        /// <summary>読み出しはReadだけ、書き込みはSendの後にReadを送り、Funcに値を渡す</summary>
+        /// <summary>読み出しはReadだけ、書き込みはSendの後にReadを送り、Funcに値を渡す（Readのない読み出しは何も送らずに空の値を）</summary>
         public void EnQueue(CommandComponent cmd, int timeout1 = -1, int timeout2 = -1)
         {
             result.result = true;
@@ -44,7 +44,7 @@ namespace _DevIoManager
             {
                 result.result = DevIo.SendCommand(cmd.Send, timeout1);
             }
-            else if (string.IsNullOrEmpty(cmd.Read))
+            else if (!cmd.isRead && string.IsNullOrEmpty(cmd.Read))
             {
                 return;
             }

@@ -4,7 +4,10 @@
 // EXEC once, then its stored result (OK when none is stored). *CLS empties the error queue (:STAT:ERR?, NONE when empty);
 // :MEAS:READY? answers OK, or NG after putting the codes of NotReady (why recording can't start) into that queue.
 // Values are kept in the logger's form (no space after a comma; dates answered as yyyy-MM-dd); a setting of a mode and
-// its values ("HI,+1.000", "WEEK,...") keeps the values given with each mode, and a set that names only the mode gets them.
+// its values ("HI,+1.000", "WEEK,...") keeps the values given with each mode, and a set that names only the mode gets them;
+// a list of words ("M,WV,SL,WV") is kept as sent. :SCAL:CHn:SET? answers its third field, the input unit, from the
+// channel's input and range (as the monitor's values: the logger's degree sign for TEMP, %RH for RH, mV or V by range);
+// for a TEMP channel its output unit too.
 // For the monitor it keeps the measuring state (bit 0 of :STAT:COND; :MEAS:START sets it, the file close :MEAS:FCLO?
 // ends it and makes :MEAS:FCLSTAT? answer EXEC once, then OK) and answers :MEAS:ONEJSON? with one JSON of the values
 // it computes from its channel settings (a sine within each channel's range, changing over time), the alarm outputs
@@ -122,6 +125,15 @@ namespace DevIo
             {
                 // レンジは入力に合う方を答える（温度の入力では :AMP:CHn:TEMPR、それ以外は :AMP:CHn:RANG）
                 if (Regex.IsMatch(key, "^AMP:CH\\d+:(RANG|TEMPR)$")) key = Regex.Replace(key, "[A-Z]+$", Get(Regex.Replace(key, "[A-Z]+$", "INP")) == "TEMP" ? "TEMPR" : "RANG");
+                // スケーリングの入力の単位（3番目）は、チャネルの入力とレンジから（温度は本体の度記号 \u017C、プログラムは °C と表示）。
+                // 温度の入力では出力の単位（6番目）も温度の単位（プログラムはその欄を変えさせない）
+                if (Regex.IsMatch(key, "^SCAL:CH\\d+:SET$") && Settings.ContainsKey(key))
+                {
+                    var ch = Regex.Match(key, "\\d+").Value;
+                    var unit = "\"" + InputUnit(ch, "\u017C") + "\"";
+                    var scal = Regex.Replace(Settings[key], "^([^,]*,[^,]*,)[^,]*", "$1" + unit);
+                    return Answer(header, Get("AMP:CH" + ch + ":INP") == "TEMP" ? Regex.Replace(scal, "\"[^\"]*\"$", unit) : scal);
+                }
                 // 引数付きの問い合わせ（":MAIL:CCA 2?"）
                 var index = value == "" ? key : key + " " + value;
                 if (busy.Remove(index)) return Answer(header, "EXEC");
@@ -167,7 +179,7 @@ namespace DevIo
                 double.TryParse(new string(rang.Substring(rang.LastIndexOf('-') + 1).TakeWhile(char.IsDigit).ToArray()), out var full);
                 var mid = inp == "DC" ? 0 : 50.0;
                 var half = inp == "DC" ? full : 50.0;
-                var unit = inp == "TEMP" ? "degC" : inp == "RH" ? "%RH" : rang.EndsWith("MV") ? "mV" : "V";
+                var unit = InputUnit(ch.ToString(), "degC");
                 var value = mid + half * 0.9 * Math.Sin(t / 10 + ch);
                 var alarm = value > mid + half * 0.8;
                 // 警報出力は、チャネルが警報に入った時に点き、:ALAR:CANC まで保持する
@@ -204,6 +216,13 @@ namespace DevIo
             return "{\"name\":\"" + name + "\",\"items\":{" + string.Join(",", pairs) + "}}";
         }
 
+        /// <summary>チャネルの入力の単位：TEMP は degC に渡した温度の単位、RH は %RH、それ以外はレンジで mV か V</summary>
+        private string InputUnit(string ch, string degC)
+        {
+            var inp = Get("AMP:CH" + ch + ":INP");
+            return inp == "TEMP" ? degC : inp == "RH" ? "%RH" : Get("AMP:CH" + ch + ":RANG").EndsWith("MV") ? "mV" : "V";
+        }
+
         private string Get(string key)
         {
             return Settings.TryGetValue(key, out var value) ? value : "";
@@ -216,14 +235,14 @@ namespace DevIo
         }
 
         /// <summary>値は本体の形で保つ（カンマの後に空白なし）。モードと値の設定（"HI,+1.000"、"WEEK,..."）は、
-        /// モードごとに値を保ち、モードだけの設定にはそのモードで最後に受けた値を補う</summary>
+        /// モードごとに値を保ち、モードだけの設定にはそのモードで最後に受けた値を補う（語だけの列 "M,WV,SL,WV" は送られたまま）</summary>
         private string Keep(string key, string value)
         {
             value = Regex.Replace(value, ",\\s+(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)", ",");
             var fields = value.Split(',');
             if (!Regex.IsMatch(fields[0], "^[A-Z]+$")) return value;
             var mode = key + "\t" + fields[0];
-            if (modes.TryGetValue(mode, out var kept) && kept.Split(',').Length > fields.Length)
+            if (modes.TryGetValue(mode, out var kept) && kept.Split(',').Length > fields.Length && !Regex.IsMatch(kept, "^[A-Z]+(,[A-Z]+)*$"))
             {
                 value = string.Join(",", fields.Concat(kept.Split(',').Skip(fields.Length)));
             }
