@@ -709,6 +709,8 @@ namespace MonitorWindow
 
             Task.Run(() =>
             {
+                WaitCreateForm(ProcessingForm);
+
                 //モニタメソッドの待機
                 Process.LoopWaitRequest();
 
