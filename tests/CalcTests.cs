@@ -14,6 +14,7 @@ namespace Tests
         [InlineData("1", "500MV", 40)]
         [InlineData("1", "X", 10)]       // 不明なレンジ
         [InlineData("1.5", "1V", 30000)]
+        [InlineData("0.57", "1V", 11400)] // 11399.999… は丸める
         public void CalcStrToEUOffValScalesByRange(string value, string range, long eu)
         {
             Assert.Equal(eu, InCulture("de-DE", () => new CalcEU().CalcStrToEUOffVal(value, range)));
@@ -23,9 +24,10 @@ namespace Tests
         [InlineData("100", 200)]
         [InlineData("500", 40)]
         [InlineData("2000", 10)]
-        public void CalcEUTempScalesWithoutAuxUnit(string range, long eu)
+        [InlineData("100", 58, "0.29")] // 57.999… は丸める
+        public void CalcEUTempScalesWithoutAuxUnit(string range, long eu, string value = "1")
         {
-            Assert.Equal(eu, new CalcEUTemp().CalcStrToEUOffVal("1", range));
+            Assert.Equal(eu, new CalcEUTemp().CalcStrToEUOffVal(value, range));
         }
 
         [Theory]

@@ -66,13 +66,13 @@ namespace Component
             int auxunitCode = GetAuxUnit(unitCode, exp);
             int offset = GetExpDiff(auxunitCode);
             exp += offset;
-            long eu = (long)(val * GetFmtFact(exp) * div);
+            long eu = (long)System.Math.Round(val * GetFmtFact(exp) * div);
             return eu;
         }
         public long CalcStrToEUVal(string valStr, int exp)
         {
             double val = double.Parse(ControllerConcrete.ReplacePeriodToCommaByOSLang(valStr));
-            long eu = (long)(val * GetFmtFact(exp));
+            long eu = (long)System.Math.Round(val * GetFmtFact(exp));
             return eu;
         }
 

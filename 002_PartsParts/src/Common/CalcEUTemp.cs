@@ -73,7 +73,7 @@ namespace Component
             double div = GetDivByRange(range);
             int exp = GetExpByRange(range);
 
-            long eu = (long)(val * GetFmtFact(exp) * div);
+            long eu = (long)System.Math.Round(val * GetFmtFact(exp) * div);
             return eu;
 
         }
