@@ -214,14 +214,14 @@ namespace Tests
         [Theory]
         [InlineData("FTP_CLIENT", "0123456789012345678901234567890123")]
         [InlineData("FTP_SERVER", "65536")]
-        [InlineData("WEB_SERVER", "８０")]
-        public void OverLongStringsAndPortsOutOfRangeAreRefused(string dialog, string text)
+        [InlineData("WEB_SERVER", "８０", "The value contains characters that cannot be used.")] // 全角数字は数字ではない
+        public void OverLongStringsAndPortsOutOfRangeAreRefused(string dialog, string text, string message = "The value is out of range.")
         {
             if (dialog == "FTP_CLIENT") Run<FTPClientForm>(v => v.Button_FTPClientSettings, f => Leave(f.TextBox_UserName, text));
             else if (dialog == "FTP_SERVER") Run<FTPServerForm>(v => v.Button_FTPServerSettings, f => Leave(f.TextBox_PortNum_FTPServer, text));
             else Run<WEBServerForm>(v => v.Button_WEBServerSettings, f => Leave(f.TextBox_PortNum_WEBServer, text));
             Assert.Empty(logger.Received);
-            Assert.Equal(new[] { "The value is out of range." }, texts);
+            Assert.Equal(new[] { message }, texts);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Component
         /// <returns></returns>
         public bool CheckNum()
         {
-            return Text.All(char.IsDigit);
+            return Text.All(c => c >= '0' && c <= '9');
         }
 
         public void RemoveString()
