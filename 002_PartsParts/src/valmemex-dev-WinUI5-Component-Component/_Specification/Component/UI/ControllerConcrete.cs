@@ -663,9 +663,16 @@ namespace Component
 
             Task.Run(() =>
             {
-                WaitCreateForm(form);
-                ret = SendCommand(func);
-                if (ret) ret = RequestRead(code, func);
+                try
+                {
+                    WaitCreateForm(form);
+                    ret = SendCommand(func);
+                    if (ret) ret = RequestRead(code, func);
+                }
+                catch
+                {
+                    ret = false;
+                }
                 form.Invoke(new Action(() =>
                 {
                     if (ret) RequestReload(code);
