@@ -64,15 +64,25 @@ namespace _20RL5_SettingTool
             var form = new ProcessingForm("Reading...");
             Task.Run(() =>
             {
-                InitControlOpt(form);
-                Thread.Sleep(100);
-                InitControlMode(form);
-                Thread.Sleep(100);
-                InitControlAmp(form);
-                this.Invoke(new Action(() =>
+                try
                 {
-                    form.Close();
-                }));
+                    InitControlOpt(form);
+                    Thread.Sleep(100);
+                    InitControlMode(form);
+                    Thread.Sleep(100);
+                    InitControlAmp(form);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+                finally
+                {
+                    this.Invoke(new Action(() =>
+                    {
+                        form.Close();
+                    }));
+                }
             });
             form.ShowDialog();
         }
