@@ -108,8 +108,12 @@ namespace SettingWindow {
 			});
 			Task.Run(() => {
 				Thread.Sleep(500);
-				res = ReadStat();
-                if (res) { res = Read(ref c, func); }
+				try {
+					res = ReadStat();
+					if (res) { res = Read(ref c, func); }
+				} catch (Exception) {
+					res = false;
+				}
                 form.Invoke(new Action(() => {
 					if (!res) {
 						form.Close();
