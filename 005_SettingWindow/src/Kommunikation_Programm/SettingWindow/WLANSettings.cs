@@ -129,19 +129,33 @@ namespace SettingWindow
             Task.Run(() =>
             {
                 System.Threading.Thread.Sleep(100);
-                if (isStation)
+                while (!form.IsHandleCreated)
                 {
-                    ret = InitWLANStation(form);
+                    System.Threading.Thread.Sleep(10);
                 }
-                else
+                try
                 {
-                    ret = InitWLANAccessPoint(form);
+                    if (isStation)
+                    {
+                        ret = InitWLANStation(form);
+                    }
+                    else
+                    {
+                        ret = InitWLANAccessPoint(form);
+                    }
                 }
-                form.BeginInvoke(new Action(() =>
+                catch (Exception)
                 {
-                    form.Close();
-                    SetFunc();
-                }));
+                    ret = false;
+                }
+                finally
+                {
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        form.Close();
+                        SetFunc();
+                    }));
+                }
             });
             form.ShowDialog();
             return ret;
