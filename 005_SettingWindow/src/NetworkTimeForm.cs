@@ -53,22 +53,34 @@ namespace SettingWindow
             bool ret = true;
             var form = new ProcessingFormBar(Resources.Msg_Reading, false);
 
-            Task.Run(() =>
+            form.Shown += (s, args) => Task.Run(() =>
             {
-                System.Threading.Thread.Sleep(100);
+                try
+                {
+                    System.Threading.Thread.Sleep(100);
 
-                //IFモジュールとの通信開始
-                ret = ManagerIFNetworkTime.InitReadOnly(typeof(ControllerFactoryIFNetworkTime));
+                    //IFモジュールとの通信開始
+                    ret = ManagerIFNetworkTime.InitReadOnly(typeof(ControllerFactoryIFNetworkTime));
+                }
+                catch (Exception)
+                {
+                    ret = false;
+                }
 
                 form.BeginInvoke(new Action(() =>
                 {
-                    if (ret)
+                    try
                     {
-                        //以下設定
-                        ManagerIFNetworkTime.InitOnly(typeof(ControllerFactoryIFNetworkTime));
+                        if (ret)
+                        {
+                            //以下設定
+                            ManagerIFNetworkTime.InitOnly(typeof(ControllerFactoryIFNetworkTime));
+                        }
                     }
-
-                    form.Close();
+                    finally
+                    {
+                        form.Close();
+                    }
                 }));
             });
 
