@@ -44,22 +44,34 @@ namespace SettingWindow
             bool ret = true;
             var form = new ProcessingFormBar(Resources.Msg_Reading, false);
 
-            Task.Run(() =>
+            form.Shown += (s, args) => Task.Run(() =>
             {
                 System.Threading.Thread.Sleep(100);
 
                 //IFモジュールとの通信開始
-                ret = ManagerOtherInfo.InitReadOnly(typeof(ControllerFactoryOtherInfo));
+                try
+                {
+                    ret = ManagerOtherInfo.InitReadOnly(typeof(ControllerFactoryOtherInfo));
+                }
+                catch (Exception)
+                {
+                    ret = false;
+                }
 
                 form.BeginInvoke(new Action(() =>
                 {
-                    if (ret)
+                    try
                     {
-                        //以下設定
-                        ManagerOtherInfo.InitOnly(typeof(ControllerFactoryOtherInfo));
+                        if (ret)
+                        {
+                            //以下設定
+                            ManagerOtherInfo.InitOnly(typeof(ControllerFactoryOtherInfo));
+                        }
                     }
-
-                    form.Close();
+                    finally
+                    {
+                        form.Close();
+                    }
                 }));
             });
 
