@@ -68,7 +68,7 @@ namespace SettingWindow
 				false);
 
 			// 通信処理、非同期
-			Task.Run(() =>
+			form.Shown += (s, ev) => Task.Run(() =>
 			{
 				Thread.Sleep(100);
 
