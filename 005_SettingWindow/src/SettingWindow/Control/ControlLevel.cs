@@ -155,29 +155,37 @@ namespace SettingWindow
             var form = new ProcessingFormBar(Resources.Msg_Reading, false);
 
             // タスク実行して画面はバーを表示する
-            Task.Run(() =>
+            form.Shown += (s, e) => Task.Run(() =>
             {
-                Thread.Sleep(100);
-
-                // 初期化
-                form.Invoke((System.Action)(() => 
+                try
                 {
-                    ManagerLevel.Set(typeof(ControllerFactoryTrigLevelStart), 0);
-                }));
+                    Thread.Sleep(100);
 
-                // データ更新表示
-                ret = ManagerLevel.InitReadOnly(typeof(ControllerFactoryTrigLevelStart), 0);
-
-                form.Invoke((System.Action)(() =>
-                {
-                    if (ret)
+                    // 初期化
+                    form.Invoke((System.Action)(() => 
                     {
-                        // 初期表示更新
-                        ret = ManagerLevel.InitOnly(typeof(ControllerFactoryTrigLevelStart), 0);
-                    }
-                    // 終了
-                    form.Close();
-                }));
+                        ManagerLevel.Set(typeof(ControllerFactoryTrigLevelStart), 0);
+                    }));
+
+                    // データ更新表示
+                    ret = ManagerLevel.InitReadOnly(typeof(ControllerFactoryTrigLevelStart), 0);
+
+                    form.Invoke((System.Action)(() =>
+                    {
+                        if (ret)
+                        {
+                            // 初期表示更新
+                            ret = ManagerLevel.InitOnly(typeof(ControllerFactoryTrigLevelStart), 0);
+                        }
+                        // 終了
+                        form.Close();
+                    }));
+                }
+                catch
+                {
+                    ret = false;
+                    form.BeginInvoke((System.Action)(() => form.Close()));
+                }
             });
 
             // 描画
@@ -193,29 +201,37 @@ namespace SettingWindow
             var form = new ProcessingFormBar(Resources.Msg_Reading, false);
 
             // タスク実行して画面はバーを表示する
-            Task.Run(() =>
+            form.Shown += (s, e) => Task.Run(() =>
             {
-                Thread.Sleep(100);
-
-                // 初期化
-                form.Invoke((System.Action)(() =>
+                try
                 {
-                    ManagerLevel.Set(typeof(ControllerFactoryTrigLevelStop), 0);
-                }));
+                    Thread.Sleep(100);
 
-                // データ更新表示
-                ret = ManagerLevel.InitReadOnly(typeof(ControllerFactoryTrigLevelStop), 0);
-
-                form.Invoke((System.Action)(() =>
-                {
-                    if (ret)
+                    // 初期化
+                    form.Invoke((System.Action)(() =>
                     {
-                        // 初期表示更新
-                        ret = ManagerLevel.InitOnly(typeof(ControllerFactoryTrigLevelStop), 0);
-                    }
-                    // 終了
-                    form.Close();
-                }));
+                        ManagerLevel.Set(typeof(ControllerFactoryTrigLevelStop), 0);
+                    }));
+
+                    // データ更新表示
+                    ret = ManagerLevel.InitReadOnly(typeof(ControllerFactoryTrigLevelStop), 0);
+
+                    form.Invoke((System.Action)(() =>
+                    {
+                        if (ret)
+                        {
+                            // 初期表示更新
+                            ret = ManagerLevel.InitOnly(typeof(ControllerFactoryTrigLevelStop), 0);
+                        }
+                        // 終了
+                        form.Close();
+                    }));
+                }
+                catch
+                {
+                    ret = false;
+                    form.BeginInvoke((System.Action)(() => form.Close()));
+                }
             });
 
             // 描画
@@ -231,29 +247,37 @@ namespace SettingWindow
             var form = new ProcessingFormBar(Resources.Msg_Reading, false);
 
             // タスク実行して画面はバーを表示する
-            Task.Run(() =>
+            form.Shown += (s, e) => Task.Run(() =>
             {
-                Thread.Sleep(100);
-
-                // 初期化
-                form.Invoke((System.Action)(() =>
+                try
                 {
-                    ManagerLevel.Set(typeof(ControllerFactoryAlarmLevel), 0);
-                }));
+                    Thread.Sleep(100);
 
-                // データ更新表示
-                ret = ManagerLevel.InitReadOnly(typeof(ControllerFactoryAlarmLevel), 0);
-
-                form.Invoke((System.Action)(() =>
-                {
-                    if (ret)
+                    // 初期化
+                    form.Invoke((System.Action)(() =>
                     {
-                        // 初期表示更新
-                        ret = ManagerLevel.InitOnly(typeof(ControllerFactoryAlarmLevel), 0);
-                    }
-                    // 終了
-                    form.Close();
-                }));
+                        ManagerLevel.Set(typeof(ControllerFactoryAlarmLevel), 0);
+                    }));
+
+                    // データ更新表示
+                    ret = ManagerLevel.InitReadOnly(typeof(ControllerFactoryAlarmLevel), 0);
+
+                    form.Invoke((System.Action)(() =>
+                    {
+                        if (ret)
+                        {
+                            // 初期表示更新
+                            ret = ManagerLevel.InitOnly(typeof(ControllerFactoryAlarmLevel), 0);
+                        }
+                        // 終了
+                        form.Close();
+                    }));
+                }
+                catch
+                {
+                    ret = false;
+                    form.BeginInvoke((System.Action)(() => form.Close()));
+                }
             });
 
             // 描画
