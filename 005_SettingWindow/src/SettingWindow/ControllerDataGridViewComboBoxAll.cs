@@ -58,16 +58,18 @@ namespace SettingWindow
             };
 
             Task.Run(() => {
-                WaitCreateForm(form);
-                isAllSet = true;
-                ret = SetAllRows(func);
-                form.Invoke((Action)(() => {
-                    if (ret == true)InitAllRows();
-                }));
-                if (ret)
-                {
-                    ret = RequestReadCount(name, func);
-                }
+                try {
+                    WaitCreateForm(form);
+                    isAllSet = true;
+                    ret = SetAllRows(func);
+                    form.Invoke((Action)(() => {
+                        if (ret == true)InitAllRows();
+                    }));
+                    if (ret)
+                    {
+                        ret = RequestReadCount(name, func);
+                    }
+                } catch (Exception) { ret = false; }
                 form.Invoke((Action)(() => {
                     if (ret == true)
                     {
