@@ -68,6 +68,9 @@ namespace Tests
                 Assert.True(Cell("CH", 3).OwningRow.Visible);
                 Assert.False(Cell("CH", 4).OwningRow.Visible);
                 Amp.EventChange("FILTER_INPUT", null, Text("FILTER_INPUT", "RESET"));
+                Amp.EventChange("FILTER_UNIT", null, "(V*"); // * 以外の記号は文字のまま
+                Assert.False(Cell("CH", 4).OwningRow.Visible);
+                Amp.EventChange("FILTER_UNIT", null, "");
 
                 ((ControlAmp)Amp.View).ComboBox_AnalogCHSelect.SelectedIndex = 2; // CH11-20
                 Assert.False(Cell("CH", 4).OwningRow.Visible);

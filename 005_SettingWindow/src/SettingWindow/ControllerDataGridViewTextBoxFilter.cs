@@ -32,8 +32,8 @@ namespace SettingWindow
             var str = this.Param._Param;
             if (str.Contains("*"))
             {
-                str = "^" + str + "$";
-                str = str.Replace("*", ".*");
+                str = "^" + Regex.Escape(str) + "$";
+                str = str.Replace("\\*", ".*");
             }
             str = ConvDeg(str);
 
