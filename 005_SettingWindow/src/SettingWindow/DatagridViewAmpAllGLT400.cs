@@ -148,7 +148,7 @@ namespace SettingWindow
                 .SetAutoSizeMode(DataGridViewAutoSizeColumnMode.None)
                 .SetDataPropertyName("ALL_EUSET")
                 .SetHeaderText(Resources.EUSettings)
-                .SetName("EU")
+                .SetName("EUSetting")
                 .SetResizable(DataGridViewTriState.True)
                 .SetWidth(int.Parse(Resources.Width_EUSet))
                 .SetVisible(true)
