@@ -74,17 +74,24 @@ namespace SettingWindow
 		{
 			bool ret = true;
 			ProcessingWindow.ProcessingFormBar Msg = new ProcessingWindow.ProcessingFormBar(Properties.Resources.Msg_Reading , false);
-			System.Threading.Tasks.Task.Run(() => 
+			Msg.Shown += (sender, e) => System.Threading.Tasks.Task.Run(() => 
 			{
 				System.Threading.Thread.Sleep(100);
-				ret = ManagerIFFtpClient.InitReadOnly(typeof(ControllerFactoryFtpClient));
+				try{
+					ret = ManagerIFFtpClient.InitReadOnly(typeof(ControllerFactoryFtpClient));
+				}catch(Exception){
+					ret = false;
+				}
 				Msg.BeginInvoke(new Action(() => 
 				{
-					if(ret){
-						ManagerIFFtpClient.InitOnly(typeof(ControllerFactoryFtpClient));
+					try{
+						if(ret){
+							ManagerIFFtpClient.InitOnly(typeof(ControllerFactoryFtpClient));
+						}
+						this.SetFunc();
+					}finally{
+						Msg.Close();
 					}
-					this.SetFunc();
-					Msg.Close();
 				}));
 			});
 			Msg.ShowDialog();
