@@ -33,17 +33,31 @@ namespace SettingWindow
 		{
 			bool ret = true;
 			ProcessingFormBar form = new ProcessingFormBar(Resources.Msg_Reading, false);
-			Task.Run(() =>
+			form.Shown += (s, ev) => Task.Run(() =>
 			{
-				Thread.Sleep(100);
-				ManagerEu.Set(typeof(ControllerFactoryEU));
-				ManagerEu.SetSubscribes();
-				ret = ManagerEu.InitReadOnly(typeof(ControllerFactoryEU),(int)input);
+				try
+				{
+					Thread.Sleep(100);
+					ManagerEu.Set(typeof(ControllerFactoryEU));
+					ManagerEu.SetSubscribes();
+					ret = ManagerEu.InitReadOnly(typeof(ControllerFactoryEU),(int)input);
+				}
+				catch (Exception)
+				{
+					ret = false;
+				}
 				form.Invoke(new Action(() =>
 				{
-					if (ret)
+					try
 					{
-						ret = ManagerEu.InitOnly(typeof(ControllerFactoryEU), (int)input);
+						if (ret)
+						{
+							ret = ManagerEu.InitOnly(typeof(ControllerFactoryEU), (int)input);
+						}
+					}
+					catch (Exception)
+					{
+						ret = false;
 					}
                     form.Close();
                 }));
