@@ -226,7 +226,7 @@ namespace SettingWindow
             {
                 form.Invoke(new Action(() =>
                 {
-                    SetParam(str, result);
+                    SetParam(strfunc, result);
                 }));
             };
 
