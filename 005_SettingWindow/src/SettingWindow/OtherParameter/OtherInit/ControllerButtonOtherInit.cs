@@ -187,7 +187,7 @@ namespace SettingWindow
 
                     WaitCreateForm(form);
 
-                    ret = RequestRead(code);
+                    ret &= RequestRead(code);
                     form.Invoke(new Action(() =>
                     {
                         form.Close();
