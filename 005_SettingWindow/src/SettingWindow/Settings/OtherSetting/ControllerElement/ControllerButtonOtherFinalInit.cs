@@ -25,7 +25,7 @@ namespace SettingWindow
 
             var form = new ProcessingWindow.ProcessingFormBar(Resources.Msg_Initialize, false);
             bool ret = true;
-            Task.Run(() =>
+            form.Shown += (s, e) => Task.Run(() =>
             {
                 var SavCtl = ControllerManager.GetControllerManager("AMP")?.GetController("SAV");
                 SavCtl?.SendCommandSendOnly();
