@@ -74,26 +74,40 @@ namespace SettingWindow
             // プログレス表示
             ProcessingFormBar form = new ProcessingFormBar(Resources.Msg_Reading, false);
 
+            // BeginInvokeできるようにハンドルを先に生成する
+            IntPtr handle = form.Handle;
+
             // 継続的な処理を実行
             Task.Run(() => {
-                // 時間がかかっている感を出す
-                System.Threading.Thread.Sleep(100);
+                try
+                {
+                    // 時間がかかっている感を出す
+                    System.Threading.Thread.Sleep(100);
 
-                // ReadOnlyは読み取りOnly
-                ret = ManagerMailSendServer.InitReadOnly(typeof(ControllerFactoryMailSendServer));
+                    // ReadOnlyは読み取りOnly
+                    ret = ManagerMailSendServer.InitReadOnly(typeof(ControllerFactoryMailSendServer));
+                }
+                catch (Exception)
+                {
+                    ret = false;
+                }
 
                 // Forn画面を操作するのでBeginInvokeする
                 form.BeginInvoke(new Action(() =>
                 {
-
-                    // 読み取りのみ出なかったらReadにする
-                    if (ret)
+                    try
                     {
-                        ManagerMailSendServer.InitOnly(typeof(ControllerFactoryMailSendServer));
+                        // 読み取りのみ出なかったらReadにする
+                        if (ret)
+                        {
+                            ManagerMailSendServer.InitOnly(typeof(ControllerFactoryMailSendServer));
+                        }
                     }
-
-                    // プログレスバーを閉じる
-                    form.Close();
+                    finally
+                    {
+                        // プログレスバーを閉じる
+                        form.Close();
+                    }
                 }));
             });
 
