@@ -169,10 +169,17 @@ namespace SettingWindow
             var form = new ProcessingFormBar(Resources.Msg_Reading, false);
             Task.Run(() =>
             {
-                WaitCreateForm(form);
-                ret = (this as ControllerAbstract<string>).SendCommand();
-                if (ret) ret = (this as ControllerAbstract<string>).RequestRead(code);
-                if (ret) ret = InitLevelDataGridView(form);
+                try
+                {
+                    WaitCreateForm(form);
+                    ret = (this as ControllerAbstract<string>).SendCommand();
+                    if (ret) ret = (this as ControllerAbstract<string>).RequestRead(code);
+                    if (ret) ret = InitLevelDataGridView(form);
+                }
+                catch (Exception)
+                {
+                    ret = false;
+                }
 
                 form.Invoke(new Action(() =>
                 {
