@@ -33,8 +33,15 @@ namespace SettingWindow
             };
             System.Threading.Tasks.Task.Run(() =>
             {
-                WaitCreateForm(form);
-                ret = SendCommand(func);
+                try
+                {
+                    WaitCreateForm(form);
+                    ret = SendCommand(func);
+                }
+                catch (Exception)
+                {
+                    ret = false;
+                }
                 form.Invoke(new Action(() =>
                 {
                     if (ret) RequestReload(code);
