@@ -29,8 +29,11 @@ namespace SettingWindow
                 if (SendCommand() == false)
                 {
                     ret = false;
-                    ShowConnectErrorMsg();
-                    form.Close();
+                    form.Invoke((System.Action)(() =>
+                    {
+                        ShowConnectErrorMsg();
+                        form.Close();
+                    }));
                     return;
                 }
 
