@@ -97,6 +97,7 @@ namespace SettingWindow
 
 			ProcessingFormBar processingForm =
 				new ProcessingFormBar(SettingWindow.Properties.Resources.Msg_Reading, false);
+			IntPtr processingHandle = processingForm.Handle;
 
             Task.Run(new Action(() =>
 			{
