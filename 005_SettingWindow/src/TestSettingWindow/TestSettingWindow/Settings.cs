@@ -80,6 +80,7 @@ namespace SettingWindow
 
         private void button_OK_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
