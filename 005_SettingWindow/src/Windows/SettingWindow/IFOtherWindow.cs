@@ -91,17 +91,33 @@ namespace SettingWindow
 
             // 待機画面を表示する
             ProcessingFormBar form = new ProcessingFormBar(Resources.Msg_Reading, false);
+            // 別スレッドからの呼出し前にウィンドウハンドルを作成しておく
+            IntPtr formHandle = form.Handle;
 
             // 処理を別スレッドにて実行開始する
             Task.Run(() => {
                 // エラーダイアログ同時に出るのが嫌なので、やむをえず処理をとめる
-                Thread.Sleep(100);
-                ret = ManagerIFOther.InitReadOnly(typeof(ControllerFactoryIFOther));
+                try
+                {
+                    Thread.Sleep(100);
+                    ret = ManagerIFOther.InitReadOnly(typeof(ControllerFactoryIFOther));
+                }
+                catch (Exception)
+                {
+                    ret = false;
+                }
                 form.BeginInvoke(new Action(() =>
                 {
-                    if (ret)
+                    try
                     {
-                        ManagerIFOther.InitOnly(typeof(ControllerFactoryIFOther));
+                        if (ret)
+                        {
+                            ManagerIFOther.InitOnly(typeof(ControllerFactoryIFOther));
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        ret = false;
                     }
                     form.Close();
                 }));            
