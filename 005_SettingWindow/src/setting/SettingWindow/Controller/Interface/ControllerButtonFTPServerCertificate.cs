@@ -66,7 +66,7 @@ namespace SettingWindow
                 form.Invoke(new Action(() => form.Close()));
             });
             form.ShowDialog();
-            return false;
+            return ret;
         }
 
         //---------------------------------------
