@@ -31,7 +31,7 @@ namespace SettingWindow
             var form = GetProcessingForm();
             Action<string, _DevIoManager.Result> func = (string strfunc, _DevIoManager.Result result) =>
             {
-                form.Invoke(new Action(() => SetParam(str, result)));
+                form.Invoke(new Action(() => SetParam(strfunc, result)));
             };
 
             Task.Run(() =>
