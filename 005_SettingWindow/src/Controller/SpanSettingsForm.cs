@@ -39,7 +39,7 @@ namespace SettingWindow {
 		public void Init() {
 			var ret = true;
 			var form = new ProcessingFormBar(Properties.Resources.Msg_Reading, false);
-			Task.Run(() => {
+			form.Shown += (s, e) => Task.Run(() => {
 				System.Threading.Thread.Sleep(100);
 				ret = ManagerSpan.InitReadOnly(isAll ? typeof(ControllerFactorySpanAll) : typeof(ControllerFactorySpan));
 				form.BeginInvoke(new Action(() => {

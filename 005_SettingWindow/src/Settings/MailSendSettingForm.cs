@@ -33,7 +33,7 @@ namespace SettingWindow
         {
             bool ret = true;
             var form = new ProcessingWindow.ProcessingFormBar(Resources.Msg_Reading, false);
-            Task.Run(() =>
+            form.Shown += (s, e) => Task.Run(() =>
             {
                 System.Threading.Thread.Sleep(100);
                 ret = ManagerMailSend.InitReadOnly(typeof(ControllerFactoryMailSend));

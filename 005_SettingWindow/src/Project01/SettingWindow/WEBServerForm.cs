@@ -57,7 +57,7 @@ namespace SettingWindow
         {
             bool ret = true;
             var form = new ProcessingFormBar(Resources.Msg_Reading, false);
-            var task = Task.Run((Action)(() =>
+            form.Shown += (s, e) => Task.Run((Action)(() =>
             {
                 Thread.Sleep(100);
                 ret = ManagerIFWEBServer.InitReadOnly(typeof(ControllerFactoryWEBServer));

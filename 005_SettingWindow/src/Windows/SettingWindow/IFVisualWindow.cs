@@ -107,7 +107,7 @@ namespace SettingWindow
             ProcessingFormBar form = new ProcessingFormBar(Resources.Msg_Reading, false);
 
             // 処理を別スレッドにて実行開始する
-            Task.Run(() => {
+            form.Shown += (s, e) => Task.Run(() => {
                 // エラーダイアログ同時に出るのが嫌なので、やむをえず処理をとめる
                 Thread.Sleep(100);
                 ret = ManagerIFFtpServer.InitReadOnly(typeof(ControllerFactoryFTPServer));
