@@ -9,7 +9,7 @@ namespace SettingWindow
     /// トリガ　ソース（開始条件）
     /// 応答のソースの後ろの値（日時、曜日と時刻、アラーム番号、時間）を各コントローラに振り分ける
     /// </summary>
-    public class ControllerComboBoxTrigSource : ControllerCombooxTrig
+    public class ControllerComboBoxTrigSource : ControllerComboBoxTrig
     {
         public ControllerComboBoxTrigSource(Control control, Channel ch = null) : base(control, ch)
         {

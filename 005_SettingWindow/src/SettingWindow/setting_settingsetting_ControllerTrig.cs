@@ -464,7 +464,7 @@ namespace SettingWindow
         }
     }
 
-    public class ControllerComboBoxTrigStartAlarm : ControllerCombooxTrig
+    public class ControllerComboBoxTrigStartAlarm : ControllerComboBoxTrig
     {
         public ControllerComboBoxTrigStartAlarm(Control control, Channel ch = null)
         : base(control, ch)
@@ -517,7 +517,7 @@ namespace SettingWindow
         }
     }
 
-    public class ControllerComboBoxTrigStartComb : ControllerCombooxTrig
+    public class ControllerComboBoxTrigStartComb : ControllerComboBoxTrig
     {
         public ControllerComboBoxTrigStartComb(Control control, Channel ch = null)
         : base(control, ch)
@@ -566,7 +566,7 @@ namespace SettingWindow
         }
     }
 
-    public class ControllerComboBoxTrigStopComb : ControllerCombooxTrig
+    public class ControllerComboBoxTrigStopComb : ControllerComboBoxTrig
     {
         public ControllerComboBoxTrigStopComb(Control control, Channel ch = null)
         : base(control, ch)

@@ -2,10 +2,10 @@ using System.Windows.Forms;
 
 namespace Component
 {
-    public class ControllerCombooxTrig : ControllerCombo
+    public class ControllerComboBoxTrig : ControllerCombo
     {
 
-        public ControllerCombooxTrig(Control control, Channel ch = null) : base(control, ch)
+        public ControllerComboBoxTrig(Control control, Channel ch = null) : base(control, ch)
         {
             Control = (ComboBox)control;
             Param = new ParamConcrete(Channel);
