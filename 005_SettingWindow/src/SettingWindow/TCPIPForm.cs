@@ -97,9 +97,8 @@ namespace SettingWindow
 
 			ProcessingFormBar processingForm =
 				new ProcessingFormBar(SettingWindow.Properties.Resources.Msg_Reading, false);
-			IntPtr processingHandle = processingForm.Handle;
 
-            Task.Run(new Action(() =>
+            processingForm.Shown += (s, e) => Task.Run(new Action(() =>
 			{
 				Thread.Sleep(100);
 				ret = ManagerTCPIP.InitReadOnly(typeof(ControllerFactoryLAN));

@@ -126,13 +126,9 @@ namespace SettingWindow
         {
             bool ret = true;
             ProcessingFormBar form = new ProcessingFormBar(Properties.Resources.Msg_Reading, false);
-            Task.Run(() =>
+            form.Shown += (s, e) => Task.Run(() =>
             {
                 System.Threading.Thread.Sleep(100);
-                while (!form.IsHandleCreated)
-                {
-                    System.Threading.Thread.Sleep(10);
-                }
                 try
                 {
                     if (isStation)

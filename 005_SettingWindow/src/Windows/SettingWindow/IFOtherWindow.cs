@@ -91,11 +91,9 @@ namespace SettingWindow
 
             // 待機画面を表示する
             ProcessingFormBar form = new ProcessingFormBar(Resources.Msg_Reading, false);
-            // 別スレッドからの呼出し前にウィンドウハンドルを作成しておく
-            IntPtr formHandle = form.Handle;
 
             // 処理を別スレッドにて実行開始する
-            Task.Run(() => {
+            form.Shown += (s, e) => Task.Run(() => {
                 // エラーダイアログ同時に出るのが嫌なので、やむをえず処理をとめる
                 try
                 {

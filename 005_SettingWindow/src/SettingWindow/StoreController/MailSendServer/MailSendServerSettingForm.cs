@@ -74,11 +74,8 @@ namespace SettingWindow
             // プログレス表示
             ProcessingFormBar form = new ProcessingFormBar(Resources.Msg_Reading, false);
 
-            // BeginInvokeできるようにハンドルを先に生成する
-            IntPtr handle = form.Handle;
-
             // 継続的な処理を実行
-            Task.Run(() => {
+            form.Shown += (s, e) => Task.Run(() => {
                 try
                 {
                     // 時間がかかっている感を出す
