@@ -8,7 +8,7 @@ namespace Component
         public string Name { get; set; } = "CH1";
 
         public Channel() { }
-        public Channel(int ch) { Ch = ch; }
+        public Channel(int ch) { Ch = ch; Name = preName + GetOutputChStr(); }
         public Channel(string ch) 
         {
             Name = ch;
@@ -46,7 +46,7 @@ namespace Component
         protected override string preName { get; } = "Logic";
 
         public LogicChannel() { }
-        public LogicChannel(int ch) { Ch = ch; }
+        public LogicChannel(int ch) { Ch = ch; Name = preName + GetOutputChStr(); }
         public LogicChannel(string ch)
         {
             Name = ch;
@@ -58,7 +58,7 @@ namespace Component
         protected override string preName { get; } = "Pulse";
 
         public PulseChannel() { }
-        public PulseChannel(int ch) { Ch = ch; }
+        public PulseChannel(int ch) { Ch = ch; Name = preName + GetOutputChStr(); }
         public PulseChannel(string ch)
         {
             Name = ch;

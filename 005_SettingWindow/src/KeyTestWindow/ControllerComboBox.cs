@@ -10,7 +10,7 @@ namespace SettingWindow
     {
         public ControllerComboBoxEncryption(Control control, Channel ch = null) : base(control, ch)
         {
-            this.Param = new ParamIFDhcp(this.Channel);
+            this.Param = new ParamIFEncryption(this.Channel);
         }
     }
 

@@ -120,8 +120,8 @@ namespace SettingWindow
     #region ユーザー定義
     class ParamIFEncryption : ParamConcrete
     {
-        public override string QueryCommand { get; set; } = ":IF:DHCP?";
-        public override string SendCommand { get; set; } = ":IF:DHCP ";
+        public override string QueryCommand { get; set; } = ":IF:ENCRYPT?";
+        public override string SendCommand { get; set; } = ":IF:ENCRYPT ";
         public override Dictionary<string, string> ParamDictionary { get; set; }
         = new Dictionary<string, string>(){
                         { "OFF", "Off" },
